@@ -1,28 +1,19 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BlackListsNET.Catalogos;
-using BlackListsNETCore.Providers;
 using DevExpress.XtraBars;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 using DevExpress.XtraEditors;
-using LORVAVEX.MINETRA.Procnasa.MINETRA.Satelites.BlackListsNET.Core.Procedimientos;
 using LORVAVEX.MINETRA.WinForms.Common;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.VO;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.SAT;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.ARTICULO_69_B;
 using static LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.CLS_Enums_Info;
-using Transaction = LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.Transaction;
 using System.Diagnostics.Eventing.Reader;
-using LORVAVEX.MINETRA.Procnasa;
 using LORVAVEX.MINETRA.WinForms;
-using LORVAVEX.MINETRA.Conexion.MINETRA.Conexion;
 
 namespace BlackListsNET.Forms
 {

@@ -18,7 +18,6 @@ using LORVAVEX.MINETRA.Satelites.AuditaNET.Core;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.WinForms.Forms;
 using static LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.CLS_Enums_Info;
-using LORVAVEX.MINETRA.Satelites.Guardata.Core.DataLayer.Guardata;
 using LORVAVEX.MINETRA.CoreFoundation;
 using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
 using LORVAVEX.MINETRA.WinForms.eBook;

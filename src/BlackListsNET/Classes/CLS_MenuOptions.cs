@@ -1,13 +1,10 @@
 using BlackListsNET.Classes;
 using System;
 using System.IO;
-using LORVAVEX.MINETRA.CoreFoundation.Checksum;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
-using BlackListsNET.Core.EntityObjects.InternalBooks;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Comprobantes;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.InternalBooks;
 using LORVAVEX.MINETRA.WinForms.eBook.Forms;
 using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks;
@@ -136,7 +133,7 @@ namespace BlackListsNET.Classes
                 #endregion
                 #region Verificar Artículos 69/69B Local
                 case "BLAE":
-                    xLNP030101 ObjAbstract = new xLNP030101();
+                    GeneralConfigForm ObjAbstract = new GeneralConfigForm();
                     performForm(ObjAbstract);
                     break;
                 #endregion
@@ -446,7 +443,7 @@ namespace BlackListsNET.Classes
             if (m_ParameterList != null)
             {
                 String Text = "";
-                xLNP020101 Frm = new xLNP020101();
+                BlackListVerificationForm Frm = new BlackListVerificationForm();
                 // Only "0" and "1" are recognized. Any other value keeps Local, and Text stays
                 // empty, so the title then has no mode suffix.
                 if (m_ParameterList[0].ToString() == "0")

@@ -1,0 +1,22 @@
+using System;
+using LORVAVEX.PROCNASA.GLOBAL;
+using MySqlConnector;
+
+namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
+{
+    public class CLS_BitacoraControl_LN_DAL
+    {
+        public string UltimaFechaDescarga()
+        {
+            if (!new CLS_ConfiguracionLN_DAL().ExisteTabla("BL_BitacoraDescarga"))
+                return "";
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand("SELECT MAX(Fecha) FROM BL_BitacoraDescarga", cn))
+            {
+                cn.Open();
+                object fecha = cmd.ExecuteScalar();
+                return fecha == null || fecha == DBNull.Value ? "" : Convert.ToDateTime(fecha).ToString();
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects
+{
+    public class CLS_HistorialVerificacionArticulo69Info
+    {
+        public int Id { get; set; }
+    }
+}

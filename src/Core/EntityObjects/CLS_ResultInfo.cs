@@ -1,0 +1,6 @@
+namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects
+{
+    public class CLS_ResultInfo
+    {
+    }
+}

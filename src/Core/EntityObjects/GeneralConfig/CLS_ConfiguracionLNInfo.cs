@@ -1,0 +1,8 @@
+namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralConfig
+{
+    public class CLS_ConfiguracionLNInfo
+    {
+        public string DirDescargaCSV { get; set; }
+        public string DirDescargaXML { get; set; }
+    }
+}

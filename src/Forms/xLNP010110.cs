@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+
+namespace BlackListsNET.Forms
+{
+    public class xLNP010110 : Form
+    {
+        public xLNP010110()
+        {
+            throw new NotImplementedException("Local downloads of the lists (BLAB, BLAB2, BLAC, BLAO, BLAP) and the ListServer stand-in");
+        }
+
+        public bool AutoSend { get; set; }
+        public bool DownloadArticle69BBis { get; set; }
+    }
+}

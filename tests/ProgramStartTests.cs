@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BlackListsNET.Forms;
-using DevExpress.XtraBars;
 using LORVAVEX.PROCNASA.GLOBAL;
 using Xunit;
 
@@ -28,17 +28,19 @@ namespace BlackListsNET.Tests
                 }
                 var main = UiTest.Find<BlackListMainForm>();
                 if (main == null || !main.Visible) return false;
-                captions = main.Controls.Find("RibbonControl", true).Length >= 0
-                    ? typeof(BlackListMainForm).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Where(f => f.FieldType == typeof(BarButtonItem)).Select(f => ((BarButtonItem)f.GetValue(main)).Caption).ToArray()
-                    : null;
+                captions = Texts(main).ToArray();
                 return true;
             });
             Assert.Equal("No se encuentra el Book de configuraciones, favor de ejecutar el CHK BlackLists.", notice);
+            Assert.Contains("A. Operacion", captions);
+            Assert.Contains("E. Procesos", captions);
             Assert.Contains("Verificación de Tablas", captions);
             Assert.Contains("Descargar SAT Local", captions);
             Assert.Equal("BlackListsNET", CONFIG.CLAVE_SISTEMA);
         }
+
+        private static IEnumerable<string> Texts(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(Texts(c)));
 
         [Fact]
         public void CommandLineProjectIdSwitchesTheDatabaseOrSaysTheProjectIsMissing()

@@ -61,12 +61,12 @@ namespace BlackListsNET.Tests
             File.WriteAllText(sys, "5|Division 5|127.0.0.1;port=3306|blacklists|blacklists|BlackListsEstuder|BlackListsPass|BlackListsPass\n");
             try
             {
+                message = null;
                 UiTest.Drive(() => Program.Main(new[] { "usr", "pwd", "BLAB", "0", "0", "[ProjectId=5]" }), () =>
                 {
                     Form box = UiTest.MessageBox();
-                    if (box == null) return false;
-                    message = UiTest.MessageText(box);
-                    return true;
+                    if (box != null) message = UiTest.MessageText(box);
+                    return box != null || UiTest.Find<xLNP010110>() != null;
                 });
                 Assert.Equal("BlackListsPass", CONFIG.DbSystem);
                 Assert.Contains("database=BlackListsPass", CONFIG.CONN_STRING_BOOK);

@@ -25,14 +25,12 @@ namespace BlackListsNET.Tests
             {
                 try
                 {
-                    if (!done && step()) done = true;
+                    if (!done && DateTime.Now < limit && step()) done = true;
                 }
                 catch (Exception ex) { failure = ex; done = true; }
+                // Once done (or out of time) every window is closed, on each tick, until the job returns.
                 if (done || DateTime.Now > limit)
-                {
-                    timer.Stop();
                     foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
-                }
             };
             timer.Start();
             try { start(); }
@@ -40,6 +38,11 @@ namespace BlackListsNET.Tests
             if (failure != null) throw new Exception(failure.Message, failure);
             Assert.True(done, "The expected window did not show in time.");
         }
+
+        // Clicks after the timer's tick has returned, so that a window the click opens is driven by the next ticks.
+        public static void Click(Button button) => button.BeginInvoke((Action)button.PerformClick);
+
+        public static void Click(Form form, string text) => Click(form.Controls.OfType<Button>().First(b => b.Text == text));
 
         public static T Find<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 

@@ -1,15 +1,16 @@
-using System;
-using System.Windows.Forms;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 
 namespace BlackListsNET.Forms
 {
-    public class xLNP010111 : Form
+    // "Descargar DOF Local" (BLAO): the DOF publications.
+    public class xLNP010111 : DownloadListsForm
     {
         public xLNP010111()
         {
-            throw new NotImplementedException("Local downloads of the lists (BLAB, BLAB2, BLAC, BLAO, BLAP) and the ListServer stand-in");
+            this.Name = "xLNP010111";
+            this.Text = "Descargar DOF Local";
         }
 
-        public bool AutoSend { get; set; }
+        protected override string Grupos => CLS_DownloadBL.DOF;
     }
 }

@@ -1,15 +1,16 @@
-using System;
-using System.Windows.Forms;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 
 namespace BlackListsNET.Forms
 {
-    public class xLNP010112 : Form
+    // "Descargar NOT Local" (BLAP): the notifications.
+    public class xLNP010112 : DownloadListsForm
     {
         public xLNP010112()
         {
-            throw new NotImplementedException("Local downloads of the lists (BLAB, BLAB2, BLAC, BLAO, BLAP) and the ListServer stand-in");
+            this.Name = "xLNP010112";
+            this.Text = "Descargar NOT Local";
         }
 
-        public bool AutoSend { get; set; }
+        protected override string Grupos => CLS_DownloadBL.NOT;
     }
 }

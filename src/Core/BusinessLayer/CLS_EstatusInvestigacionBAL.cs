@@ -1,5 +1,5 @@
-using System;
 using System.Data;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer;
 
 namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer
 {
@@ -7,7 +7,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer
     {
         public DataTable ListaEstatusInvestigacion()
         {
-            throw new NotImplementedException("General verification (BLAQ, BLAGBBIS, BLAD)");
+            return new CLS_EstatusInvestigacion_DAL().ListaEstatusInvestigacion();
         }
     }
 }

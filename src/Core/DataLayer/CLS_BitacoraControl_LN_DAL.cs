@@ -18,5 +18,20 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
                 return fecha == null || fecha == DBNull.Value ? "" : Convert.ToDateTime(fecha).ToString();
             }
         }
+
+        // One log entry per list downloaded.
+        public void RegistrarDescarga(string lista, string archivo, int registros, DateTime fecha)
+        {
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand("INSERT INTO BL_BitacoraDescarga (Lista, Archivo, Registros, Fecha) VALUES (@lista, @archivo, @registros, @fecha)", cn))
+            {
+                cmd.Parameters.AddWithValue("@lista", lista);
+                cmd.Parameters.AddWithValue("@archivo", archivo);
+                cmd.Parameters.AddWithValue("@registros", registros);
+                cmd.Parameters.AddWithValue("@fecha", fecha);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
         public CLS_ConfiguracionLNInfo GetGeneralConfigInfo()
         {
             using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            using (MySqlCommand cmd = new MySqlCommand("SELECT DirDescargaCSV, DirDescargaXML FROM BL_ConfiguracionGeneral LIMIT 1", cn))
+            using (MySqlCommand cmd = new MySqlCommand("SELECT DirDescargaCSV, DirDescargaXML, CorreoDestinatarios FROM BL_ConfiguracionGeneral LIMIT 1", cn))
             {
                 cn.Open();
                 using (MySqlDataReader dr = cmd.ExecuteReader())
@@ -31,9 +31,22 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
                     return new CLS_ConfiguracionLNInfo
                     {
                         DirDescargaCSV = dr.IsDBNull(0) ? "" : dr.GetString(0),
-                        DirDescargaXML = dr.IsDBNull(1) ? "" : dr.GetString(1)
+                        DirDescargaXML = dr.IsDBNull(1) ? "" : dr.GetString(1),
+                        CorreoDestinatarios = dr.IsDBNull(2) ? "" : dr.GetString(2)
                     };
                 }
+            }
+        }
+
+        public void SaveGeneralConfigInfo(CLS_ConfiguracionLNInfo configInfo)
+        {
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand("INSERT INTO BL_ConfiguracionGeneral (Id, DirDescargaCSV, DirDescargaXML) VALUES (1, @csv, @xml) ON DUPLICATE KEY UPDATE DirDescargaCSV = @csv, DirDescargaXML = @xml", cn))
+            {
+                cmd.Parameters.AddWithValue("@csv", configInfo.DirDescargaCSV);
+                cmd.Parameters.AddWithValue("@xml", configInfo.DirDescargaXML);
+                cn.Open();
+                cmd.ExecuteNonQuery();
             }
         }
     }

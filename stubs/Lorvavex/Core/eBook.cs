@@ -2,6 +2,8 @@
 using System;
 using System.Collections;
 using System.Data;
+using LORVAVEX.PROCNASA.GLOBAL;
+using MySqlConnector;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.InternalBooks;
 using LORVAVEX.MINETRA.CoreFoundation.eBOOK.EntityObjects.InternalBooks;
@@ -75,9 +77,61 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer
 {
     public class CLS_Book
     {
+        // The book registered under key; null when it is not (or eBook_Books does not exist yet).
         public CLS_BookInfo GetBook(string key)
         {
-            throw new NotImplementedException("Suppliers and clients catalogues (BLAF, BLAG) and the company data (BLAH)");
+            DataTable dt;
+            try
+            {
+                dt = eBook.BookSql.Table("SELECT Id, ActualFolio FROM eBook_Books WHERE Clave = @clave", new MySqlParameter("@clave", key));
+            }
+            catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.NoSuchTable)
+            {
+                return null;
+            }
+            if (dt.Rows.Count == 0)
+                return null;
+            return new CLS_BookInfo { Id = Convert.ToInt32(dt.Rows[0]["Id"]), ActualFolio = Convert.ToInt32(dt.Rows[0]["ActualFolio"]) };
+        }
+
+        // A document of a book (RFC, RazonSocial, Domicilio); null when that folio was never saved.
+        public DataRow GetDocument(int bookId, int folio)
+        {
+            DataTable dt = eBook.BookSql.Table("SELECT RFC, RazonSocial, Domicilio FROM eBook_Documentos WHERE IdBook = @book AND Folio = @folio",
+                new MySqlParameter("@book", bookId), new MySqlParameter("@folio", folio));
+            return dt.Rows.Count == 0 ? null : dt.Rows[0];
+        }
+
+        // Saves a document and returns its folio. A folio not saved yet issues the book's ActualFolio
+        // (the next folio, starting at 1) and moves ActualFolio on by one.
+        public int SaveDocument(int bookId, int folio, string rfc, string razonSocial, string domicilio)
+        {
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            {
+                cn.Open();
+                using (MySqlTransaction tr = cn.BeginTransaction())
+                using (MySqlCommand cmd = new MySqlCommand("SELECT COUNT(*) FROM eBook_Documentos WHERE IdBook = @book AND Folio = @folio", cn, tr))
+                {
+                    cmd.Parameters.AddWithValue("@book", bookId);
+                    cmd.Parameters.AddWithValue("@folio", folio);
+                    if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
+                    {
+                        cmd.CommandText = "SELECT ActualFolio FROM eBook_Books WHERE Id = @book FOR UPDATE";
+                        folio = Convert.ToInt32(cmd.ExecuteScalar());
+                        cmd.Parameters["@folio"].Value = folio;
+                        cmd.CommandText = "UPDATE eBook_Books SET ActualFolio = ActualFolio + 1 WHERE Id = @book";
+                        cmd.ExecuteNonQuery();
+                    }
+                    cmd.CommandText = "INSERT INTO eBook_Documentos (IdBook, Folio, RFC, RazonSocial, Domicilio) VALUES (@book, @folio, @rfc, @rs, @dom) " +
+                        "ON DUPLICATE KEY UPDATE RFC = @rfc, RazonSocial = @rs, Domicilio = @dom";
+                    cmd.Parameters.AddWithValue("@rfc", rfc);
+                    cmd.Parameters.AddWithValue("@rs", razonSocial);
+                    cmd.Parameters.AddWithValue("@dom", domicilio);
+                    cmd.ExecuteNonQuery();
+                    tr.Commit();
+                }
+            }
+            return folio;
         }
 
         public bool ChkifBookExists(string bookName)
@@ -117,6 +171,31 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
             }
             ProgressTable.Rows.Add(tabla, estado);
         }
+
+        // Runs one structure statement on the book database and shows it in ProgressTable.
+        protected void ExecuteStructure(string name, string sql, params MySqlParameter[] parameters)
+        {
+            SetProgress(name, "Verificando");
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddRange(parameters);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            SetProgress(name, "Correcto");
+        }
+
+        // Registers a book of the product under its key, once.
+        protected void CreateBook(string key, string description)
+        {
+            ExecuteStructure("eBook_Books", "CREATE TABLE IF NOT EXISTS eBook_Books (Id INT AUTO_INCREMENT PRIMARY KEY, Clave VARCHAR(100) NOT NULL UNIQUE, Descripcion VARCHAR(250), ActualFolio INT NOT NULL DEFAULT 1)");
+            ExecuteStructure(key, "INSERT IGNORE INTO eBook_Books (Clave, Descripcion) VALUES (@clave, @descripcion)",
+                new MySqlParameter("@clave", key), new MySqlParameter("@descripcion", description));
+            // The companies of the integrator books and the documents of the books.
+            ExecuteStructure("eBook_IntegradorEmpresas", "CREATE TABLE IF NOT EXISTS eBook_IntegradorEmpresas (IdBook INT NOT NULL, RFC VARCHAR(13) NOT NULL, RazonSocial VARCHAR(250), PRIMARY KEY (IdBook, RFC))");
+            ExecuteStructure("eBook_Documentos", "CREATE TABLE IF NOT EXISTS eBook_Documentos (IdBook INT NOT NULL, Folio INT NOT NULL, RFC VARCHAR(13), RazonSocial VARCHAR(250), Domicilio VARCHAR(500), PRIMARY KEY (IdBook, Folio))");
+        }
     }
 
     public class CLS_ReportBAL
@@ -145,9 +224,33 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks
 {
     public class CLS_IntegradorConfigBAL
     {
+        // The id of the integrator book; 0 when it is not registered.
         public int GetId(string bookKey)
         {
-            throw new NotImplementedException("Suppliers and clients catalogues (BLAF, BLAG) and the company data (BLAH)");
+            return new eBOOK.BusinessLayer.CLS_Book().GetBook(bookKey)?.Id ?? 0;
+        }
+
+        // The companies of an integrator book: RFC, RazonSocial.
+        public DataTable GetEmpresas(int idConfigIntegrador)
+        {
+            return BookSql.Table("SELECT RFC, RazonSocial FROM eBook_IntegradorEmpresas WHERE IdBook = @book ORDER BY RFC",
+                new MySqlParameter("@book", idConfigIntegrador));
+        }
+
+        // Adds a company (rfcAnterior null) or changes the one with RFC rfcAnterior.
+        public void SaveEmpresa(int idConfigIntegrador, string rfcAnterior, string rfc, string razonSocial)
+        {
+            string sql = rfcAnterior == null
+                ? "INSERT INTO eBook_IntegradorEmpresas (IdBook, RFC, RazonSocial) VALUES (@book, @rfc, @rs)"
+                : "UPDATE eBook_IntegradorEmpresas SET RFC = @rfc, RazonSocial = @rs WHERE IdBook = @book AND RFC = @anterior";
+            BookSql.Execute(sql, new MySqlParameter("@book", idConfigIntegrador), new MySqlParameter("@rfc", rfc.Trim().ToUpper()),
+                new MySqlParameter("@rs", razonSocial.Trim()), new MySqlParameter("@anterior", rfcAnterior));
+        }
+
+        public void DeleteEmpresa(int idConfigIntegrador, string rfc)
+        {
+            BookSql.Execute("DELETE FROM eBook_IntegradorEmpresas WHERE IdBook = @book AND RFC = @rfc",
+                new MySqlParameter("@book", idConfigIntegrador), new MySqlParameter("@rfc", rfc));
         }
     }
 
@@ -164,6 +267,36 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks
         public void ExecuteProcess(CLS_ButtonInfo button, Hashtable parameters)
         {
             throw new NotImplementedException("Actions on verification results");
+        }
+    }
+}
+
+namespace LORVAVEX.MINETRA.CoreFoundation.eBook
+{
+    // SQL on the book database for the framework's classes above.
+    internal static class BookSql
+    {
+        public static DataTable Table(string sql, params MySqlParameter[] parameters)
+        {
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddRange(parameters);
+                DataTable dt = new DataTable();
+                new MySqlDataAdapter(cmd).Fill(dt);
+                return dt;
+            }
+        }
+
+        public static void Execute(string sql, params MySqlParameter[] parameters)
+        {
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddRange(parameters);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
         }
     }
 }

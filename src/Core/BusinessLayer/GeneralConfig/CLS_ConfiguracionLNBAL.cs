@@ -14,5 +14,10 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.GeneralCon
         {
             return new CLS_ConfiguracionLN_DAL().GetGeneralConfigInfo();
         }
+
+        public void SaveGeneralConfigInfo(CLS_ConfiguracionLNInfo configInfo)
+        {
+            new CLS_ConfiguracionLN_DAL().SaveGeneralConfigInfo(configInfo);
+        }
     }
 }

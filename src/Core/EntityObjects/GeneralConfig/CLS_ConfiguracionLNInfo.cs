@@ -4,5 +4,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralCon
     {
         public string DirDescargaCSV { get; set; }
         public string DirDescargaXML { get; set; }
+        // Where the unattended downloads (AutoSend) mail their result; addresses separated by commas.
+        public string CorreoDestinatarios { get; set; }
     }
 }

@@ -173,7 +173,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+            var panel = new FlowLayoutPanel { Location = new System.Drawing.Point(3, 18), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
             Controls.Add(panel);
             ItemLinks = new BarItemLinkCollection(panel);
         }

@@ -206,8 +206,7 @@ namespace BlackListsNET.Forms
         }
         /// <summary>
         /// Replaces the ADJUNTOS editor with an image check box: an attachment icon when the value
-        /// is true and a disabled icon otherwise. The text "Adjuntos" is appended to the existing
-        /// caption each time this runs.
+        /// is true and a disabled icon otherwise, captioned "Adjuntos".
         /// </summary>
         private void CreateImageColumnSATGeneral()
         {
@@ -223,7 +222,7 @@ namespace BlackListsNET.Forms
                     chkBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
 
                     gc.ColumnEdit = chkBox;
-                    gc.Caption = gc.Caption + "Adjuntos";
+                    gc.Caption = "Adjuntos";
                 }
             }
         }
@@ -240,7 +239,7 @@ namespace BlackListsNET.Forms
                     chkBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
 
                     gc.ColumnEdit = chkBox;
-                    gc.Caption = gc.Caption + "Adjuntos";
+                    gc.Caption = "Adjuntos";
                 }
             }
         }
@@ -257,7 +256,7 @@ namespace BlackListsNET.Forms
                     chkBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
 
                     gc.ColumnEdit = chkBox;
-                    gc.Caption = gc.Caption + "Adjuntos";
+                    gc.Caption = "Adjuntos";
                 }
             }
         }
@@ -681,9 +680,7 @@ namespace BlackListsNET.Forms
             VerificationBAL.OnCallback += new CLS_VerificationLNBL.Callback(DownloadLS_OnCallback);
                 if (CurrentArticle == CLS_Enums_Info.ArticleType.Articulo69)
                 {
-                    // Article 69 and Article 69 Extraordinario load their own defaults. Every
-                    // other article, including Articulo69B, loads the Articulo69B defaults, always
-                    // with origin Ambos.
+                    // Each article loads its own defaults, always with origin Ambos.
                     VerificationBAL.LoadDefaultValues(CLS_Enums_Info.OriginType.Ambos, Convert.ToInt32(CLS_Enums_Info.ArticleType.Articulo69), TipoVerificacion);
                 }
                 else if (CurrentArticle == CLS_Enums_Info.ArticleType.Articulo69Extraordinario)
@@ -692,7 +689,7 @@ namespace BlackListsNET.Forms
                 }
                 else
                 {
-                    VerificationBAL.LoadDefaultValues(CLS_Enums_Info.OriginType.Ambos, Convert.ToInt32(CLS_Enums_Info.ArticleType.Articulo69B), TipoVerificacion);
+                    VerificationBAL.LoadDefaultValues(CLS_Enums_Info.OriginType.Ambos, Convert.ToInt32(CurrentArticle), TipoVerificacion);
                 }
         }
         private void barButtonItemVerificar_ItemClick(object sender, ItemClickEventArgs e)

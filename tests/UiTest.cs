@@ -52,7 +52,7 @@ namespace BlackListsNET.Tests
         public static string MessageText(Form box) =>
             (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 
-        // Points the program at App.config's database and empties it.
+        // Points the program at App.config's database and empties it (tables and procedures).
         public static void EmptyDatabase()
         {
             Program.LoadConfig();
@@ -63,6 +63,10 @@ namespace BlackListsNET.Tests
                 var names = new System.Collections.Generic.List<string>();
                 using (var rd = tables.ExecuteReader()) while (rd.Read()) names.Add(rd.GetString(0));
                 foreach (string name in names) new MySqlCommand("DROP TABLE `" + name + "`", cn).ExecuteNonQuery();
+                names.Clear();
+                var routines = new MySqlCommand("SELECT ROUTINE_NAME FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE()", cn);
+                using (var rd = routines.ExecuteReader()) while (rd.Read()) names.Add(rd.GetString(0));
+                foreach (string name in names) new MySqlCommand("DROP PROCEDURE `" + name + "`", cn).ExecuteNonQuery();
             }
         }
     }

@@ -1073,7 +1073,7 @@ namespace BlackListsNET.Forms.Eventos
                 {
                     var viewInfo = (sender as DevExpress.XtraGrid.Views.Grid.GridView).CalcHitInfo(e.Location);
 
-                    if (viewInfo == null || viewInfo.HitTest != DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.ColumnButton)
+                    if (viewInfo == null || viewInfo.HitTest != DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.ViewCaption)
                     {
                         return;
                     }
@@ -1147,7 +1147,7 @@ namespace BlackListsNET.Forms.Eventos
                 DevExpress.Utils.ToolTipControlInfo info = null;
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = view.CalcHitInfo(e.ControlMousePosition);
 
-                if (hi.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.ColumnButton)
+                if (hi.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.ViewCaption)
                 {
                     if (e.ControlMousePosition.X >= EventosGridControl.Width - 20 && e.ControlMousePosition.X <= EventosGridControl.Width
                         && e.ControlMousePosition.Y >= 1 && e.ControlMousePosition.Y <= 21)

@@ -147,14 +147,40 @@ namespace DevExpress.XtraGrid
             (mainView as GridView)?.Bind();
         }
 
+        // The shown columns (captions) and rows, as an .xlsx file (ClosedXML).
         public void ExportToXlsx(string filePath)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            DataTable data = ShownData();
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Hoja1");
+                for (int c = 0; c < data.Columns.Count; c++)
+                    sheet.Cell(1, c + 1).Value = data.Columns[c].ColumnName;
+                for (int r = 0; r < data.Rows.Count; r++)
+                    for (int c = 0; c < data.Columns.Count; c++)
+                        sheet.Cell(r + 2, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(data.Rows[r][c] == DBNull.Value ? null : data.Rows[r][c]);
+                book.SaveAs(filePath);
+            }
         }
 
+        // A window with the rows as they would print.
         public void ShowRibbonPrintPreview()
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            var preview = new Form { Text = "Vista previa", Size = new Size(900, 500), StartPosition = FormStartPosition.CenterParent };
+            preview.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = ShownData() });
+            preview.ShowDialog(FindForm());
+        }
+
+        private DataTable ShownData()
+        {
+            var view = (GridView)MainView;
+            var columns = view.Columns.Where(c => c.Visible).OrderBy(c => c.Order).ToList();
+            var data = new DataTable();
+            foreach (GridColumn column in columns)
+                data.Columns.Add(column.GetCaption(), typeof(object));
+            for (int r = 0; r < view.DataRowCount; r++)
+                data.Rows.Add(columns.Select(c => view.GetRowCellValue(r, c.FieldName)).ToArray());
+            return data;
         }
 
         public void BeginInit()
@@ -618,6 +644,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var info = new GridHitInfo();
             if (grid == null)
                 return info;
+            if (GridControl.CaptionLabel.Visible && GridControl.CaptionLabel.Bounds.Contains(point))
+            {
+                info.HitTest = GridHitTest.ViewCaption;
+                return info;
+            }
             DataGridView.HitTestInfo hit = grid.HitTest(point.X - grid.Left, point.Y - grid.Top);
             info.RowHandle = hit.RowIndex;
             info.Column = hit.ColumnIndex >= 0 ? ColumnAt(hit.ColumnIndex) : null;
@@ -702,6 +733,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     SetFocused(g.CurrentCell.RowIndex);
             };
             g.MouseDown += (s, e) => MouseDown?.Invoke(this, new MouseEventArgs(e.Button, e.Clicks, e.X + g.Left, e.Y + g.Top, e.Delta));
+            Label caption = GridControl.CaptionLabel;
+            caption.MouseDown += (s, e) => MouseDown?.Invoke(this, new MouseEventArgs(e.Button, e.Clicks, e.X + caption.Left, e.Y + caption.Top, e.Delta));
             g.MouseDoubleClick += (s, e) => DoubleClick?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X + g.Left, e.Y + g.Top, e.Delta));
             Bind();
         }
@@ -836,7 +869,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, RowCell, Column, ColumnButton, RowIndicator, GroupPanel, Footer }
+    public enum GridHitTest { None, RowCell, Column, ColumnButton, RowIndicator, GroupPanel, Footer, ViewCaption }
 
     public class GridHitInfo
     {

@@ -1,8 +1,14 @@
-// Stand-in for the SAT and DOF publication sites: an HTTP server on 127.0.0.1 that serves the files of data/ by path.
+// Stand-in for the SAT and DOF publication sites: an HTTP server on 127.0.0.1 that serves the files of data/ by path,
+// and for the list-verification web service (POST /verificacion), which looks the RFCs up in those files.
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 
 namespace ListServer
 {
@@ -57,7 +63,55 @@ namespace ListServer
         private void Handle(HttpListenerContext ctx)
         {
             string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimStart('/');
-            ServeFile(ctx, path);
+            if (path == "verificacion" && ctx.Request.HttpMethod == "POST")
+                Verify(ctx);
+            else
+                ServeFile(ctx, path);
+        }
+
+        // The lists of each article the service verifies against, and their files in data/.
+        private static readonly (string Article, string List, string File)[] Lists =
+        {
+            ("69", "Cancelados", "cifras_sat/Documents/Cancelados.csv"),
+            ("69", "Exigibles", "cifras_sat/Documents/Exigibles.csv"),
+            ("69", "No localizados", "cifras_sat/Documents/No_localizados.csv"),
+            ("69B", "69-B", "cifras_sat/Documents/Listado_Completo_69-B.csv"),
+            ("69B", "DOF", "dof/PublicacionesDOF.xml"),
+            ("69B", "Notificaciones", "notificaciones/Notificaciones.xml"),
+            ("69BBis", "69-B Bis", "cifras_sat/Documents/Listado_69-B_Bis.csv"),
+        };
+
+        // Form fields articulo (69, 69B, 69BBis) and rfcs (comma-separated); the answer is a DataSet (XML with its schema)
+        // with one table per list of the article: the rows of its file, read as the download reads it, that name those RFCs.
+        private void Verify(HttpListenerContext ctx)
+        {
+            var form = new Dictionary<string, string>();
+            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                foreach (string pair in reader.ReadToEnd().Split('&').Where(p => p.Contains("=")))
+                    form[pair.Substring(0, pair.IndexOf('='))] = Uri.UnescapeDataString(pair.Substring(pair.IndexOf('=') + 1).Replace('+', ' '));
+            var lists = Lists.Where(l => form.ContainsKey("articulo") && l.Article == form["articulo"]).ToList();
+            if (lists.Count == 0 || !form.ContainsKey("rfcs"))
+            {
+                ctx.Response.StatusCode = 400;
+                return;
+            }
+            var rfcs = new HashSet<string>(form["rfcs"].Split(','), StringComparer.OrdinalIgnoreCase);
+            var answer = new DataSet("Verificacion");
+            foreach (var list in lists)
+            {
+                DataTable rows = CLS_DownloadBL.LeerLista(list.List, Path.Combine(dataDir, list.File));
+                var table = new DataTable(list.List);
+                foreach (DataColumn column in rows.Columns)
+                    table.Columns.Add(column.ColumnName, rows.Rows.Cast<DataRow>().Select(r => r[column]).FirstOrDefault(v => v != DBNull.Value)?.GetType() ?? typeof(string));
+                foreach (DataRow row in rows.Rows.Cast<DataRow>().Where(r => rfcs.Contains(r["RFC"].ToString())))
+                    table.Rows.Add(row.ItemArray);
+                answer.Tables.Add(table);
+            }
+            var content = new MemoryStream();
+            answer.WriteXml(content, XmlWriteMode.WriteSchema);
+            ctx.Response.ContentType = "text/xml";
+            ctx.Response.ContentLength64 = content.Length;
+            content.WriteTo(ctx.Response.OutputStream);
         }
 
         private void ServeFile(HttpListenerContext ctx, string path)

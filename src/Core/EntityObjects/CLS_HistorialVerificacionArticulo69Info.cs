@@ -1,7 +1,10 @@
+using System;
+
 namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects
 {
     public class CLS_HistorialVerificacionArticulo69Info
     {
         public int Id { get; set; }
+        public DateTime Fecha { get; set; }
     }
 }

@@ -1,9 +1,14 @@
-// Stand-in for the maker's (LORVAVEX) AuditaNET satellite invoice types, written from their callers.
+// Stand-in for the maker's (LORVAVEX) AuditaNET satellite invoice types, written from their callers: the SAT invoices in
+// its tables gMaestraSAT / gComprobanteSAT (created by stubs/Lorvavex/AuditaNET.sql).
 using System;
+using System.Data;
+using LORVAVEX.MINETRA.CoreFoundation.eBook;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.DataLayer;
 using LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects;
 using LORVAVEX.MINETRA.Satelites.Guardata.Core.BusinessLayer.Guardata;
 using LORVAVEX.MINETRA.Satelites.Guardata.Core.EntityObjects;
+using LORVAVEX.PROCNASA.GLOBAL;
+using MySqlConnector;
 
 namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.EntityObjects
 {
@@ -26,6 +31,17 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.DataLayer
 {
     public class CLS_gMaestraSAT_DAL
     {
+        public DataRow GetByUUID(string uuid, string connectionString)
+        {
+            using (MySqlConnection cn = new MySqlConnection(connectionString))
+            using (MySqlCommand cmd = new MySqlCommand("SELECT * FROM gMaestraSAT WHERE UUID = @uuid", cn))
+            {
+                cmd.Parameters.AddWithValue("@uuid", uuid);
+                DataTable dt = new DataTable();
+                new MySqlDataAdapter(cmd).Fill(dt);
+                return dt.Rows.Count == 0 ? null : dt.Rows[0];
+            }
+        }
     }
 }
 
@@ -35,9 +51,10 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer
     {
         public string ConnectionString { get; set; }
 
+        // AuditaNET's defaults: output files are named by the invoice's UUID.
         public CLS_GeneralConfig_Info GetGeneralConfigInfo()
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            return new CLS_GeneralConfig_Info { IDProyEspirit = "", FormatOutputName = "{UUID}" };
         }
     }
 
@@ -47,12 +64,36 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer
 
         public CLS_gMaestraInfo GetEntityObjectByUUID(string uuid, string connectionString)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            DataRow r = gMaestraDAL.GetByUUID(uuid, connectionString);
+            if (r == null)
+                return null;
+            return new CLS_gMaestraInfo
+            {
+                ID = Convert.ToInt32(r["ID"]), uuid = (string)r["UUID"], Serie = r["Serie"] as string, Folio = r["Folio"] as string,
+                Origen = (string)r["Origen"], Total = (decimal)r["Total"], TipoDeCambio = (decimal)r["TipoDeCambio"], VersionCFDI = r["VersionCFDI"] as string,
+                RFCEmisor = (string)r["RFCEmisor"], RFCReceptor = (string)r["RFCReceptor"], IdPDF = Convert.ToInt32(r["IdPDF"]),
+                TipoComprobante = r["TipoComprobante"] as string, XML = r["XML"] as string
+            };
+        }
+
+        public override CLS_gMaestraInfo GetEntityObjectsByUUID(string uuid)
+        {
+            return GetEntityObjectByUUID(uuid, CONFIG.SystemConnectionString);
+        }
+
+        public override string GetGenericXML(string uuid)
+        {
+            return GetEntityObjectByUUID(uuid, CONFIG.SystemConnectionString)?.XML;
         }
     }
 
     public class CLS_gComproanteSAT_BAL : CLS_gComprobanteBAL
     {
+        public override CLS_gComprobanteInfo GetEntityObject(int gMaestraId)
+        {
+            DataTable dt = BookSql.Table("SELECT SelloCFD FROM gComprobanteSAT WHERE IdMaestra = @id", new MySqlParameter("@id", gMaestraId));
+            return dt.Rows.Count == 0 ? null : new CLS_gComprobanteInfo { SelloCFD = dt.Rows[0]["SelloCFD"] as string };
+        }
     }
 
     public class CLS_GruposComprobantesSAT_BAL : CLS_GruposComprobantesBAL

@@ -14,7 +14,7 @@ namespace LORVAVEX.MINETRA.CoreFoundation
     {
         public static void WriteFile(string path, byte[] data)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            System.IO.File.WriteAllBytes(path, data);
         }
     }
 }
@@ -136,7 +136,7 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer
 
         public bool ChkifBookExists(string bookName)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            return GetBook(bookName) != null;
         }
     }
 }
@@ -198,24 +198,39 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
         }
     }
 
+    // The eBook reports (eBook_Reportes): a name and the query of its data, which takes the report's parameters.
     public class CLS_ReportBAL
     {
         public CLS_ReportInfo GetReport(string reportName)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            DataTable dt = BookSql.Table("SELECT Id FROM eBook_Reportes WHERE Nombre = @nombre", new MySqlParameter("@nombre", reportName));
+            return dt.Rows.Count == 0 ? null : new CLS_ReportInfo { Id = Convert.ToInt32(dt.Rows[0]["Id"]) };
         }
 
+        public string GetQuery(int reportId)
+        {
+            return (string)BookSql.Table("SELECT Consulta FROM eBook_Reportes WHERE Id = @id", new MySqlParameter("@id", reportId)).Rows[0]["Consulta"];
+        }
+
+        // Writes the report's template into rptFolder (this stand-in's template is the report's query) and returns its path.
         public string GetRPTFilePath(string rptFolder, int reportId)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            System.IO.Directory.CreateDirectory(rptFolder);
+            string path = System.IO.Path.Combine(rptFolder, reportId + ".rpt");
+            System.IO.File.WriteAllText(path, GetQuery(reportId));
+            return path;
         }
     }
 
+    // Files stored in the eBook (eBook_Adjuntos).
     public class CLS_FileAttach
     {
         public CLS_FileAttachInfo GetFileAttach(int id, bool withData)
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            DataTable dt = BookSql.Table("SELECT Id, Datos FROM eBook_Adjuntos WHERE Id = @id", new MySqlParameter("@id", id));
+            if (dt.Rows.Count == 0)
+                return null;
+            return new CLS_FileAttachInfo { Id = Convert.ToInt32(dt.Rows[0]["Id"]), FileData = withData ? dt.Rows[0]["Datos"] as byte[] : null };
         }
     }
 }

@@ -7,9 +7,19 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.WinForms.Forms
 {
     public class xANV100010 : Form
     {
+        private readonly TextBox xmlTextBox;
+
         public xANV100010()
         {
-            throw new NotImplementedException("Events dashboard and its invoices (BLAW)");
+            Name = "xANV100010";
+            Size = new System.Drawing.Size(800, 600);
+            xmlTextBox = new TextBox { Name = "XmlTextBox", Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
+            Controls.Add(xmlTextBox);
+            Load += (s, e) =>
+            {
+                Text = "XML " + gMaestraInfo?.uuid;
+                xmlTextBox.Text = gMaestraInfo?.XML;
+            };
         }
 
         public CLS_gMaestraInfo gMaestraInfo { get; set; }

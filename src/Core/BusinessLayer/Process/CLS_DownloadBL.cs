@@ -92,6 +92,13 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
             Resultado = resultado;
         }
 
+        // A list's file read as the download reads it (columns of that list); the ListServer's verification service uses it.
+        public static DataTable LeerLista(string nombre, string archivo)
+        {
+            var lista = Listas.First(l => l.Nombre == nombre);
+            return archivo.EndsWith(".xml", StringComparison.OrdinalIgnoreCase) ? LeerOficios(archivo) : LeerCsv(archivo, lista.Columnas);
+        }
+
         // The rows after the header line (the first one with an RFC cell); the SAT files may open with title lines.
         private static DataTable LeerCsv(string archivo, string[] columnas)
         {

@@ -1,15 +1,26 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.Process;
 using LORVAVEX.MINETRA.WinForms.Common;
 using LORVAVEX.PROCNASA.BackgroundTask;
+using LORVAVEX.PROCNASA.GLOBAL;
 
 namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
 {
     public class CLS_VerificationLNBL
     {
-        private const string Verificacion = "General verification (BLAQ, BLAGBBIS, BLAD)";
         private const string Acciones = "Actions on verification results";
 
         public delegate void Callback(object sender, CLS_BackgroundResponseInfo e);
@@ -21,13 +32,18 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
         private bool withForm;
         private bool withServer0;
 
-        public CLS_VerificationLNBL(string s)
+        private const string ListaDOF = "DOF", ListaNOT = "Notificaciones";
+        private readonly CLS_VerificacionLN_DAL dal = new CLS_VerificacionLN_DAL();
+        private readonly CLS_BackgroundCallBack callBack = new CLS_BackgroundCallBack();
+
+        public CLS_VerificationLNBL(string s) : this(null, s)
         {
         }
 
         public CLS_VerificationLNBL(CLS_LorvavexProcess_Info process, string s)
         {
             this.process = process;
+            callBack.GralCallBack += (sender, e) => OnCallback?.Invoke(this, e.Response);
         }
 
         public CLS_Enums_Info.VerificationType VerifyType { get; set; }
@@ -47,14 +63,232 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
 
         public void SetWithServer0(bool value) { withServer0 = value; }
 
+        // Asks for the Excel file on the calling (UI) thread, then verifies in the background.
         public void Start()
         {
-            throw new NotImplementedException(Verificacion);
+            string excel = null;
+            if (OriginType == CLS_Enums_Info.OriginType.Excel)
+                using (var dialogo = new OpenFileDialog { Title = "Archivo de Excel con los RFC a verificar", Filter = "Libro de Excel (*.xlsx)|*.xlsx" })
+                {
+                    if (dialogo.ShowDialog() != DialogResult.OK)
+                    {
+                        Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = "No se seleccionó el archivo de Excel con los RFC." });
+                        Enviar(new CLS_BackgroundResponseInfo { StepCustom = "HIDELOADING" });
+                        return;
+                    }
+                    excel = dialogo.FileName;
+                }
+            new Thread(() => Verificar(excel)) { IsBackground = true }.Start();
         }
 
         public void LoadDefaultValues(CLS_Enums_Info.OriginType origin, int article, CLS_Enums_Info.VerificationType type)
         {
-            throw new NotImplementedException(Verificacion);
+            var articulo = (CLS_Enums_Info.ArticleType)article;
+            CLS_HistorialVerificacionArticulo69Info ultimo = new CLS_HistorialVerificacionArticulo69BAL("").GetLastHistorial(articulo, CLS_Enums_Info.GeneralOrIndividual.General);
+            Enviar(new CLS_BackgroundResponseInfo { StepCustom = "CONTROLDATEVERIFICATION", StrValue = ultimo == null ? "" : ultimo.Fecha.ToString() });
+            Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFECHADESCARGA", StrValue = dal.UltimaDescarga(ListasSAT(articulo)) });
+            if (articulo != CLS_Enums_Info.ArticleType.Art69B)
+                return;
+            Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFECHADESCARGADOF", StrValue = dal.UltimaDescarga(new[] { ListaDOF }) });
+            Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFECHADESCARGANOT", StrValue = dal.UltimaDescarga(new[] { ListaNOT }) });
+        }
+
+        // Article 69: its three lists; 69-B: the 69-B list (and DOF and notifications apart); 69-B Bis: its list.
+        private static string[] ListasSAT(CLS_Enums_Info.ArticleType articulo)
+        {
+            if (articulo == CLS_Enums_Info.ArticleType.Art69B)
+                return new[] { "69-B" };
+            if (articulo == CLS_Enums_Info.ArticleType.Art69BBis)
+                return new[] { "69-B Bis" };
+            return new[] { "Cancelados", "Exigibles", "No localizados" };
+        }
+
+        private void Verificar(string excel)
+        {
+            try
+            {
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWLOADING", MssgGral = "Verificando RFC", MssgDet = "Obteniendo los RFC a verificar..." });
+                DataTable rfcs = ObtenerRfcs(excel);
+                if (rfcs.Rows.Count == 0)
+                {
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = "No hay RFC para verificar en el origen seleccionado." });
+                    return;
+                }
+                List<string> lista = rfcs.Rows.Cast<DataRow>().Select(r => (string)r["RFC"]).Distinct().ToList();
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWLOADING", MssgGral = "Verificando RFC", MssgDet = string.Format("Buscando {0} RFC en las listas...", lista.Count) });
+                bool art69B = ArtType == CLS_Enums_Info.ArticleType.Art69B;
+                string tablaSAT = art69B || ArtType == CLS_Enums_Info.ArticleType.Art69BBis ? "BL_Articulo69B" : "BL_Articulo69";
+                DataSet servicio = VerifyType == CLS_Enums_Info.VerificationType.WS ? ConsultarServicio(lista) : null;
+
+                DataTable sat = Resultado(rfcs, lista, tablaSAT, ListasSAT(ArtType), servicio, ArtType);
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDGENERALINICIO", TableValue = sat });
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMAT" });
+                DataTable dof = null, not = null;
+                if (art69B)
+                {
+                    dof = Resultado(rfcs, lista, "BL_PublicacionesDOF", new[] { ListaDOF }, servicio, CLS_Enums_Info.ArticleType.DOF);
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDDOF", TableValue = dof });
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMATDOF" });
+                    not = Resultado(rfcs, lista, "BL_Notificaciones", new[] { ListaNOT }, servicio, CLS_Enums_Info.ArticleType.Notificaciones);
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDNOT", TableValue = not });
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMATNOT" });
+                }
+                DataTable resumen = Resumen(rfcs, sat, dof, not);
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDRESUMEN", TableValue = resumen });
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMATRESUMEN" });
+
+                DateTime fecha = DateTime.Now;
+                int id = dal.GuardarHistorial(fecha, (int)ArtType, (int)VerifyType, (int)OriginType, (int)StyleType, gUsuario.Login, lista.Count, resumen);
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "IDBITACORA", IntValue = id });
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "CONTROLDATEVERIFICATION", StrValue = fecha.ToString() });
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "FINISHED" });
+            }
+            catch (Exception ex)
+            {
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWERROR", MssgGral = ex.Message });
+            }
+            finally
+            {
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "HIDELOADING" });
+            }
+        }
+
+        // RFC, RAZONSOCIAL, ORIGEN of the chosen origin: the suppliers and/or clients catalogues, or the Excel file.
+        private DataTable ObtenerRfcs(string excel)
+        {
+            var rfcs = new DataTable();
+            rfcs.Columns.Add("RFC");
+            rfcs.Columns.Add("RAZONSOCIAL");
+            rfcs.Columns.Add("ORIGEN");
+            if (excel != null)
+            {
+                using (var libro = new XLWorkbook(excel))
+                    foreach (IXLRow fila in libro.Worksheet(1).RowsUsed())
+                    {
+                        string rfc = fila.Cell(1).GetString().Trim().ToUpper();
+                        if (rfc.Length > 0 && rfc != "RFC")
+                            rfcs.Rows.Add(rfc, fila.Cell(2).GetString().Trim(), "EXCEL");
+                    }
+                return rfcs;
+            }
+            var libros = new List<(string Libro, string Origen)>();
+            if (OriginType == CLS_Enums_Info.OriginType.Proveedor || OriginType == CLS_Enums_Info.OriginType.Ambos)
+                libros.Add(("eIntegradorProveedores", "PROVEEDORES"));
+            if (OriginType == CLS_Enums_Info.OriginType.Cliente || OriginType == CLS_Enums_Info.OriginType.Ambos)
+                libros.Add(("eIntegradorClientes", "CLIENTES"));
+            var integrador = new CLS_IntegradorConfigBAL();
+            foreach (var libro in libros)
+            {
+                int id = integrador.GetId(libro.Libro);
+                if (id > 0)
+                    foreach (DataRow empresa in integrador.GetEmpresas(id).Rows)
+                        rfcs.Rows.Add(empresa["RFC"].ToString().Trim().ToUpper(), empresa["RazonSocial"], libro.Origen);
+            }
+            return rfcs;
+        }
+
+        // The verification web service: the rows of the article's lists that name the RFCs, one table per list.
+        private DataSet ConsultarServicio(List<string> rfcs)
+        {
+            string url = ConfigurationManager.AppSettings["UrlVerificacion"];
+            string articulo = ArtType == CLS_Enums_Info.ArticleType.Art69B ? "69B" : ArtType == CLS_Enums_Info.ArticleType.Art69BBis ? "69BBis" : "69";
+            try
+            {
+                using (var web = new WebClient())
+                {
+                    byte[] respuesta = web.UploadValues(url, "POST", new NameValueCollection { { "articulo", articulo }, { "rfcs", string.Join(",", rfcs) } });
+                    var ds = new DataSet();
+                    ds.ReadXml(new MemoryStream(respuesta), XmlReadMode.ReadSchema);
+                    return ds;
+                }
+            }
+            catch (WebException ex)
+            {
+                throw new Exception(string.Format("No fue posible verificar con el servicio web {0}: {1}", url, ex.Message), ex);
+            }
+        }
+
+        // One row per origin row and list row of its RFC: RFC, RAZONSOCIAL, ORIGEN, TIPO, the list's columns, ADJUNTOS.
+        private DataTable Resultado(DataTable rfcs, List<string> lista, string tabla, string[] listas, DataSet servicio, CLS_Enums_Info.ArticleType articulo)
+        {
+            DataTable encontrados = dal.Coincidencias(tabla, listas, servicio == null ? lista : new List<string>());
+            if (servicio != null)
+                foreach (string nombre in listas.Where(n => servicio.Tables.Contains(n)))
+                    foreach (DataRow fila in servicio.Tables[nombre].Rows)
+                    {
+                        DataRow nueva = encontrados.NewRow();
+                        nueva["LISTA"] = nombre;
+                        foreach (DataColumn columna in servicio.Tables[nombre].Columns)
+                            if (encontrados.Columns.Contains(columna.ColumnName))
+                                nueva[columna.ColumnName] = fila[columna];
+                        encontrados.Rows.Add(nueva);
+                    }
+
+            var resultado = new DataTable(tabla);
+            foreach (string columna in new[] { "RFC", "RAZONSOCIAL", "ORIGEN", "TIPO" })
+                resultado.Columns.Add(columna);
+            var propias = encontrados.Columns.Cast<DataColumn>().Where(c => !new[] { "Id", "LISTA", "RFC", "RAZONSOCIAL", "TIPO" }.Contains(c.ColumnName)).ToList();
+            foreach (DataColumn columna in propias)
+                resultado.Columns.Add(columna.ColumnName, columna.DataType);
+            resultado.Columns.Add("ADJUNTOS", typeof(bool));
+            HashSet<string> adjuntos = dal.RfcsConAdjuntos((int)articulo, lista);
+            foreach (DataRow origen in rfcs.Rows)
+                foreach (DataRow fila in encontrados.Rows.Cast<DataRow>().Where(f => string.Equals(f["RFC"].ToString(), (string)origen["RFC"], StringComparison.OrdinalIgnoreCase)))
+                {
+                    DataRow nueva = resultado.NewRow();
+                    nueva["RFC"] = origen["RFC"];
+                    nueva["RAZONSOCIAL"] = fila["RAZONSOCIAL"];
+                    nueva["ORIGEN"] = origen["ORIGEN"];
+                    nueva["TIPO"] = encontrados.Columns.Contains("TIPO") ? fila["TIPO"] : fila["LISTA"];
+                    foreach (DataColumn columna in propias)
+                        nueva[columna.ColumnName] = fila[columna];
+                    nueva["ADJUNTOS"] = adjuntos.Contains((string)origen["RFC"]);
+                    resultado.Rows.Add(nueva);
+                }
+            return resultado;
+        }
+
+        // One row per verified RFC and origin: where it was found; WARNING_RES when anywhere. SeeRFCIndidents = Si keeps only those.
+        private DataTable Resumen(DataTable rfcs, DataTable sat, DataTable dof, DataTable not)
+        {
+            var resumen = new DataTable("Resumen");
+            resumen.Columns.Add("RFC");
+            resumen.Columns.Add("RAZON_SOCIAL");
+            resumen.Columns.Add("ORIGEN");
+            var secciones = new List<(DataTable Tabla, string Marca, string Tipo)> { (sat, "SAT", "TIPO SAT") };
+            if (dof != null)
+                secciones.AddRange(new[] { (dof, "DOF", "TIPO DOF"), (not, "NOTIFICACIONES", "TIPO NOTIFICACION") });
+            foreach (var seccion in secciones)
+            {
+                resumen.Columns.Add(seccion.Marca, typeof(bool));
+                resumen.Columns.Add(seccion.Tipo);
+            }
+            resumen.Columns.Add("WARNING_RES", typeof(bool));
+            foreach (DataRow origen in rfcs.Rows)
+            {
+                DataRow fila = resumen.NewRow();
+                fila["RFC"] = origen["RFC"];
+                fila["RAZON_SOCIAL"] = origen["RAZONSOCIAL"];
+                fila["ORIGEN"] = origen["ORIGEN"];
+                bool alerta = false;
+                foreach (var seccion in secciones)
+                {
+                    var propias = seccion.Tabla.Rows.Cast<DataRow>().Where(r => Equals(r["RFC"], origen["RFC"]) && Equals(r["ORIGEN"], origen["ORIGEN"])).ToList();
+                    fila[seccion.Marca] = propias.Count > 0;
+                    fila[seccion.Tipo] = string.Join(", ", propias.Select(r => r["TIPO"].ToString()).Distinct());
+                    alerta |= propias.Count > 0;
+                }
+                fila["WARNING_RES"] = alerta;
+                if (alerta || SeeRFCIndidents != CLS_Enums_Info.SeeRFCIncidents.Si)
+                    resumen.Rows.Add(fila);
+            }
+            return resumen;
+        }
+
+        // Delivered on the thread that built the engine (the form's), through the framework's callback.
+        private void Enviar(CLS_BackgroundResponseInfo info)
+        {
+            callBack.FireEvent(info);
         }
 
         public void SendResult(int idBitacora, CLS_Enums_Info.ArticleType article, DataTable sat, string para, string cc, DataTable dof, DataTable not, DataTable resumen)

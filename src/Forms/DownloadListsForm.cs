@@ -1,11 +1,8 @@
 using System;
-using System.Configuration;
 using System.Data;
-using System.IO;
-using System.Net.Configuration;
-using System.Net.Mail;
 using System.Text;
 using System.Windows.Forms;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.GeneralConfig;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 
@@ -72,14 +69,7 @@ namespace BlackListsNET.Forms
             StringBuilder cuerpo = new StringBuilder(Text + ": descarga terminada.\r\n\r\n");
             foreach (DataRow row in ((DataTable)gridDescargas.DataSource).Rows)
                 cuerpo.AppendLine(string.Format("{0}: {1} registros, {2:dd/MM/yyyy HH:mm:ss}", row["Lista"], row["Registros"], row["Fecha"]));
-            // App.config's mail settings, read here because Mono's SmtpClient does not apply them.
-            SmtpSection settings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
-            using (MailMessage mensaje = new MailMessage(settings.From, para, Text, cuerpo.ToString()))
-            using (SmtpClient smtp = new SmtpClient { DeliveryMethod = settings.DeliveryMethod, PickupDirectoryLocation = settings.SpecifiedPickupDirectory.PickupDirectoryLocation })
-            {
-                Directory.CreateDirectory(smtp.PickupDirectoryLocation);
-                smtp.Send(mensaje);
-            }
+            new CLS_CorreoBAL().Enviar(para, null, Text, cuerpo.ToString());
         }
 
         private void InitializeComponent()

@@ -273,6 +273,16 @@ namespace BlackListsNET.Forms
 			ExcecuteOption("BLAI");
 		}
 
+		private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			ExcecuteOption("BLAT");
+		}
+
+		private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			ExcecuteOption("BLAS");
+		}
+
 		private void barButtonItemHistorialRFC_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			ExcecuteOption("BLAJ");
@@ -921,6 +931,7 @@ namespace BlackListsNET.Forms
 			barButtonItem1.ImageOptions.LargeImageIndex = 39;
 			barButtonItem1.Name = "barButtonItem1";
 			barButtonItem1.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+			barButtonItem1.ItemClick += new ItemClickEventHandler(barButtonItem1_ItemClick);
 			// 
 			// barButtonItem2
 			// 
@@ -929,6 +940,7 @@ namespace BlackListsNET.Forms
 			barButtonItem2.ImageOptions.LargeImageIndex = 40;
 			barButtonItem2.Name = "barButtonItem2";
 			barButtonItem2.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+			barButtonItem2.ItemClick += new ItemClickEventHandler(barButtonItem2_ItemClick);
 			// 
 			// barButtonItemHistorialRFC
 			// 

@@ -175,9 +175,9 @@ namespace BlackListsNET.Forms
         /// </summary>
         private void xLNP020112_Load(object sender, EventArgs e)
         {
-            // For Article69B and REPSE, tab pages 2 and 3 and their related controls are hidden.
+            // For any article but Article69B (the only one with DOF and notifications), tab pages 2 and 3 and their related controls are hidden.
             // This depends on the tab order set in the designer.
-            if (CurrentArticle == ArticleType.Article69B || CurrentArticle == ArticleType.REPSE)
+            if (CurrentArticle != ArticleType.Article69B)
             {
                 xtraTabControl.TabPages[2].PageVisible = false;
                 xtraTabControl.TabPages[3].PageVisible = false;
@@ -240,7 +240,7 @@ namespace BlackListsNET.Forms
             // before defaults are loaded, so any callback raised while loading is handled.
             VerificationBAL = new CLS_VerificationLNBL(process, "") { OriginVer = OriginVer, StyleType = GeneralOrIndividual.Individual };
             VerificationBAL.OnCallback += DownloadLS_OnCallback;
-            // Any article other than Article69B or REPSE is loaded with Article69 defaults.
+            // Any other article is loaded with its own defaults.
             if (CurrentArticle == ArticleType.Article69B)
             {
                 VerificationBAL.LoadDefaultValues(OriginType.Manual, (int)ArticleType.Article69B, TipoVerificacion);
@@ -251,7 +251,7 @@ namespace BlackListsNET.Forms
             }
             else
             {
-                VerificationBAL.LoadDefaultValues(OriginType.Manual, (int)ArticleType.Article69, TipoVerificacion);
+                VerificationBAL.LoadDefaultValues(OriginType.Manual, (int)CurrentArticle, TipoVerificacion);
             }
         }
 

@@ -167,12 +167,12 @@ namespace BlackListsNET.Forms
                         LabelFechaDescargaSAT.Text = e.StrValue ?? "";
 
                         break;
-                    // Only one date column is formatted, depending on the article. The 69-B lists
+                    // Only one date column is formatted, depending on the article. Article 69 lists
                     // use FECHAINICIALCORREGIDA and the others use FECHASATPRESUNTOCORREGIDA. The
                     // loop checks that the column is there, so a table without it is left as it is
                     // instead of failing on the indexer.
                     case "LOADFORMAT":
-                        if (CurrentArticle == CLS_Enums_Info.ArticleType.Article69_B)
+                        if (CurrentArticle == CLS_Enums_Info.ArticleType.Article69)
                         {
                             foreach (GridColumn mcolDateVerificacion in gridViewIndividual.Columns)
                             {

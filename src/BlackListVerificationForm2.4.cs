@@ -520,7 +520,7 @@ namespace BlackListsNET.Forms
             try
             {
                 // Official-notice history is offered only for the DOF and Notificaciones tabs,
-                // whose rows are read for NUM_OFICIO.
+                // whose rows are read for OFICIO.
                 if (xtraTabControl.SelectedTabPage == this.xtraTabPageDOF || xtraTabControl.SelectedTabPage == this.xtraTabPageNot)
                 {
                     if (xtraTabControl.SelectedTabPage == this.xtraTabPageDOF)
@@ -530,7 +530,7 @@ namespace BlackListsNET.Forms
                             OfficeHistoryForm frm = new OfficeHistoryForm();
                             // Wrapping the notice number in quotes makes the find panel search for
                             // it as one phrase instead of splitting it into separate words.
-                            frm.gridViewOficial.FindFilterText = "\"" + ((System.Data.DataRowView)this.TempGridCheckMarkSelectionDOFIndividual.GetSelectedRow(0))["NUM_OFICIO"].ToString() + "\"";
+                            frm.gridViewOficial.FindFilterText = "\"" + ((System.Data.DataRowView)this.TempGridCheckMarkSelectionDOFIndividual.GetSelectedRow(0))["OFICIO"].ToString() + "\"";
                             frm.ShowDialog();
 
                         }
@@ -546,8 +546,8 @@ namespace BlackListsNET.Forms
                         {
                             NotificationHistoryForm frm = new NotificationHistoryForm();
                             // Same quoting as the DOF history, filtering the notification history
-                            // by the row's NUM_OFICIO.
-                            frm.gridViewOficial.FindFilterText = "\"" + ((System.Data.DataRowView)this.TempGridCheckMarkSelectionNOTIndividual.GetSelectedRow(0))["NUM_OFICIO"].ToString() + "\"";
+                            // by the row's OFICIO.
+                            frm.gridViewOficial.FindFilterText = "\"" + ((System.Data.DataRowView)this.TempGridCheckMarkSelectionNOTIndividual.GetSelectedRow(0))["OFICIO"].ToString() + "\"";
                             frm.ShowDialog();
 
                         }

@@ -270,8 +270,7 @@ namespace BlackListsNET.Forms
             {
                 if (ColumnTMP.FieldName == "ADJUNTOS")
                 {
-                    // Each call adds another repository item and appends "Adjuntos" to the caption
-                    // again. Running it twice on the same view doubles the caption text.
+                    // Each call adds another repository item; the caption is set to "Adjuntos".
                     RepositoryItemCheckEdit riChkEditTMP = (RepositoryItemCheckEdit)(gridControlIndividual.RepositoryItems.Add("CheckEdit"));
                     riChkEditTMP.ImageOptions.ImageChecked = Properties.Resources.attachment_12x12;
                     riChkEditTMP.ImageOptions.ImageUnchecked = Properties.Resources.Disable;
@@ -280,7 +279,7 @@ namespace BlackListsNET.Forms
                     riChkEditTMP.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Style16;
                     GridColumn col = gridViewIndividual.Columns["ADJUNTOS"];
                     col.ColumnEdit = riChkEditTMP;
-                    col.Caption = col.Caption + "Adjuntos";
+                    col.Caption = "Adjuntos";
                 }
             }
         }
@@ -300,7 +299,7 @@ namespace BlackListsNET.Forms
                     riChkEditTMP.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Style16;
                     GridColumn col = gridViewDOF.Columns["ADJUNTOS"];
                     col.ColumnEdit = riChkEditTMP;
-                    col.Caption = col.Caption + "Adjuntos";
+                    col.Caption = "Adjuntos";
                 }
             }
         }
@@ -320,7 +319,7 @@ namespace BlackListsNET.Forms
                     riChkEditTMP.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Style16;
                     GridColumn col = gridViewNotificaciones.Columns["ADJUNTOS"];
                     col.ColumnEdit = riChkEditTMP;
-                    col.Caption = col.Caption + "Adjuntos";
+                    col.Caption = "Adjuntos";
                 }
             }
         }

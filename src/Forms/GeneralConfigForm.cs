@@ -5,13 +5,16 @@ using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralConfig;
 
 namespace BlackListsNET.Forms
 {
-    // Configuración General: the download folders of the lists (CSV) and of the DOF publications and notifications (XML).
+    // Configuración General: the download folders of the lists (CSV) and of the DOF publications and notifications (XML),
+    // and the recipients of the automatic result mails.
     public class GeneralConfigForm : Form
     {
         private Label labelCSV;
         private Label labelXML;
         private TextBox textBoxDirDescargaCSV;
         private TextBox textBoxDirDescargaXML;
+        private Label labelCorreo;
+        private TextBox textBoxCorreoDestinatarios;
         private Button buttonGuardar;
         private Button buttonCancelar;
 
@@ -27,6 +30,7 @@ namespace BlackListsNET.Forms
             {
                 textBoxDirDescargaCSV.Text = configInfo.DirDescargaCSV;
                 textBoxDirDescargaXML.Text = configInfo.DirDescargaXML;
+                textBoxCorreoDestinatarios.Text = configInfo.CorreoDestinatarios;
             }
         }
 
@@ -40,7 +44,8 @@ namespace BlackListsNET.Forms
             new CLS_ConfiguracionLNBAL().SaveGeneralConfigInfo(new CLS_ConfiguracionLNInfo
             {
                 DirDescargaCSV = textBoxDirDescargaCSV.Text.Trim(),
-                DirDescargaXML = textBoxDirDescargaXML.Text.Trim()
+                DirDescargaXML = textBoxDirDescargaXML.Text.Trim(),
+                CorreoDestinatarios = textBoxCorreoDestinatarios.Text.Trim()
             });
             MessageBox.Show("Configuración guardada correctamente.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
@@ -52,6 +57,8 @@ namespace BlackListsNET.Forms
             this.labelXML = new Label();
             this.textBoxDirDescargaCSV = new TextBox();
             this.textBoxDirDescargaXML = new TextBox();
+            this.labelCorreo = new Label();
+            this.textBoxCorreoDestinatarios = new TextBox();
             this.buttonGuardar = new Button();
             this.buttonCancelar = new Button();
             this.SuspendLayout();
@@ -67,19 +74,25 @@ namespace BlackListsNET.Forms
             this.textBoxDirDescargaXML.Location = new System.Drawing.Point(175, 42);
             this.textBoxDirDescargaXML.Name = "textBoxDirDescargaXML";
             this.textBoxDirDescargaXML.Size = new System.Drawing.Size(360, 20);
-            this.buttonGuardar.Location = new System.Drawing.Point(379, 80);
+            this.labelCorreo.Location = new System.Drawing.Point(12, 75);
+            this.labelCorreo.Size = new System.Drawing.Size(160, 20);
+            this.labelCorreo.Text = "Correo destinatarios:";
+            this.textBoxCorreoDestinatarios.Location = new System.Drawing.Point(175, 72);
+            this.textBoxCorreoDestinatarios.Name = "textBoxCorreoDestinatarios";
+            this.textBoxCorreoDestinatarios.Size = new System.Drawing.Size(360, 20);
+            this.buttonGuardar.Location = new System.Drawing.Point(379, 110);
             this.buttonGuardar.Name = "buttonGuardar";
             this.buttonGuardar.Size = new System.Drawing.Size(75, 25);
             this.buttonGuardar.Text = "Guardar";
             this.buttonGuardar.Click += new EventHandler(this.buttonGuardar_Click);
             this.buttonCancelar.DialogResult = DialogResult.Cancel;
-            this.buttonCancelar.Location = new System.Drawing.Point(460, 80);
+            this.buttonCancelar.Location = new System.Drawing.Point(460, 110);
             this.buttonCancelar.Size = new System.Drawing.Size(75, 25);
             this.buttonCancelar.Text = "Cancelar";
             this.AcceptButton = this.buttonGuardar;
             this.CancelButton = this.buttonCancelar;
-            this.ClientSize = new System.Drawing.Size(550, 118);
-            this.Controls.AddRange(new Control[] { this.labelCSV, this.textBoxDirDescargaCSV, this.labelXML, this.textBoxDirDescargaXML, this.buttonGuardar, this.buttonCancelar });
+            this.ClientSize = new System.Drawing.Size(550, 148);
+            this.Controls.AddRange(new Control[] { this.labelCSV, this.textBoxDirDescargaCSV, this.labelXML, this.textBoxDirDescargaXML, this.labelCorreo, this.textBoxCorreoDestinatarios, this.buttonGuardar, this.buttonCancelar });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

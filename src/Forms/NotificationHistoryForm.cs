@@ -1,15 +1,17 @@
-using System;
-using System.Windows.Forms;
+using System.Data;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
 
 namespace BlackListsNET.Forms
 {
-    public class NotificationHistoryForm : Form
+    // "Historial Oficios NOT." (BLAS): the notifications downloaded.
+    public class NotificationHistoryForm : OficiosHistoryForm
     {
         public NotificationHistoryForm()
         {
-            throw new NotImplementedException("History screens (BLAI, BLAJ, BLAS, BLAT)");
+            this.Name = "NotificationHistoryForm";
+            this.Text = "Historial Oficios Notificaciones";
         }
 
-        public DevExpress.XtraGrid.Views.Grid.GridView gridViewOficial;
+        protected override DataTable Oficios() => new CLS_HistorialBAL().OficiosNotificaciones();
     }
 }

@@ -1,15 +1,17 @@
-using System;
-using System.Windows.Forms;
+using System.Data;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
 
 namespace BlackListsNET.Forms
 {
-    public class OfficeHistoryForm : Form
+    // "Historial Oficios DOF" (BLAT): the DOF publications downloaded.
+    public class OfficeHistoryForm : OficiosHistoryForm
     {
         public OfficeHistoryForm()
         {
-            throw new NotImplementedException("History screens (BLAI, BLAJ, BLAS, BLAT)");
+            this.Name = "OfficeHistoryForm";
+            this.Text = "Historial Oficios DOF";
         }
 
-        public DevExpress.XtraGrid.Views.Grid.GridView gridViewOficial;
+        protected override DataTable Oficios() => new CLS_HistorialBAL().OficiosDOF();
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the SAT and DOF publication sites: an HTTP server on 127.0.0.1 that serves the files of data/ by path,
+// Stand-in for the SAT and DOF publication sites and the maker's backup server (a folder's path gives its index):
+// an HTTP server on 127.0.0.1 that serves the files of data/ by path,
 // and for the list-verification web service (POST /verificacion), which looks the RFCs up in those files.
 using System;
 using System.Collections.Generic;
@@ -65,6 +66,8 @@ namespace ListServer
             string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimStart('/');
             if (path == "verificacion" && ctx.Request.HttpMethod == "POST")
                 Verify(ctx);
+            else if (path.Length > 0 && Directory.Exists(Path.Combine(dataDir, path)))
+                ServeIndex(ctx, path);
             else
                 ServeFile(ctx, path);
         }
@@ -112,6 +115,17 @@ namespace ListServer
             ctx.Response.ContentType = "text/xml";
             ctx.Response.ContentLength64 = content.Length;
             content.WriteTo(ctx.Response.OutputStream);
+        }
+
+        // The maker's backup server: a folder's index, one line per file under it (e.g. 2024-01-15/Cancelados.csv).
+        private void ServeIndex(HttpListenerContext ctx, string path)
+        {
+            string dir = Path.GetFullPath(Path.Combine(dataDir, path));
+            var files = Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(f => f.Substring(dir.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '/'));
+            byte[] content = Encoding.UTF8.GetBytes(string.Join("\n", files.OrderBy(f => f, StringComparer.Ordinal)));
+            ctx.Response.ContentType = "text/plain";
+            ctx.Response.ContentLength64 = content.Length;
+            ctx.Response.OutputStream.Write(content, 0, content.Length);
         }
 
         private void ServeFile(HttpListenerContext ctx, string path)

@@ -18,3 +18,9 @@ CREATE TABLE IF NOT EXISTS eBook_Reportes (Id INT AUTO_INCREMENT PRIMARY KEY, No
 INSERT IGNORE INTO eBook_Reportes (Nombre, Consulta) VALUES
   ('GetComprobantesSAT', 'SELECT m.UUID, m.Serie, m.Folio, m.TipoComprobante, m.RFCEmisor, m.NombreEmisor, m.RFCReceptor, m.NombreReceptor, m.FechaFacturacion, m.Moneda, m.SubTotal, m.IVA, m.Total, q.Contenido AS QR FROM gMaestraSAT m LEFT JOIN gQRCode q ON q.IdMaestra = m.ID WHERE FIND_IN_SET(m.ID, @gMaestraIds)'),
   ('GetRecibosSAT', 'SELECT m.UUID, m.Serie, m.Folio, m.RFCEmisor, m.NombreEmisor, m.RFCReceptor AS RFCEmpleado, m.NombreReceptor AS Empleado, m.FechaFacturacion, m.Total, q.Contenido AS QR FROM gMaestraSAT m LEFT JOIN gQRCode q ON q.IdMaestra = m.ID WHERE FIND_IN_SET(m.ID, @gMaestraIds)');
+-- The satellite's registration and its subset of invoices by RFC (FILTER_PARM01 = RFC, FILTER_PARM02 = PROVEEDORES / CLIENTES).
+CREATE TABLE IF NOT EXISTS eBook_Satelites (Nombre VARCHAR(50) NOT NULL PRIMARY KEY);
+INSERT IGNORE INTO eBook_Satelites (Nombre) VALUES ('AuditaNET');
+CREATE TABLE IF NOT EXISTS eBook_Subsets (Id INT AUTO_INCREMENT PRIMARY KEY, Nombre VARCHAR(100) NOT NULL UNIQUE, Consulta TEXT NOT NULL);
+INSERT IGNORE INTO eBook_Subsets (Nombre, Consulta) VALUES ('SubSetFactByPagosAuditaNET_LN',
+  'SELECT UUID, Serie, Folio, TipoComprobante, RFCEmisor, NombreEmisor, RFCReceptor, NombreReceptor, FechaFacturacion, Moneda, Total, Estatus FROM gMaestraSAT WHERE (RFCEmisor = @FILTER_PARM01 AND @FILTER_PARM02 <> ''CLIENTES'') OR (RFCReceptor = @FILTER_PARM01 AND @FILTER_PARM02 <> ''PROVEEDORES'') ORDER BY FechaFacturacion');

@@ -41,10 +41,12 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
         public void SaveGeneralConfigInfo(CLS_ConfiguracionLNInfo configInfo)
         {
             using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            using (MySqlCommand cmd = new MySqlCommand("INSERT INTO BL_ConfiguracionGeneral (Id, DirDescargaCSV, DirDescargaXML) VALUES (1, @csv, @xml) ON DUPLICATE KEY UPDATE DirDescargaCSV = @csv, DirDescargaXML = @xml", cn))
+            using (MySqlCommand cmd = new MySqlCommand("INSERT INTO BL_ConfiguracionGeneral (Id, DirDescargaCSV, DirDescargaXML, CorreoDestinatarios) VALUES (1, @csv, @xml, @correo) " +
+                "ON DUPLICATE KEY UPDATE DirDescargaCSV = @csv, DirDescargaXML = @xml, CorreoDestinatarios = @correo", cn))
             {
                 cmd.Parameters.AddWithValue("@csv", configInfo.DirDescargaCSV);
                 cmd.Parameters.AddWithValue("@xml", configInfo.DirDescargaXML);
+                cmd.Parameters.AddWithValue("@correo", configInfo.CorreoDestinatarios);
                 cn.Open();
                 cmd.ExecuteNonQuery();
             }

@@ -7,7 +7,7 @@ using MySqlConnector;
 
 namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
 {
-    // Verification: RFC look-ups in the list tables, attachments, download dates and the verification history.
+    // Verification: RFC look-ups in the list tables, attachments, investigation statuses, download dates and the verification history.
     public class CLS_VerificacionLN_DAL
     {
         // Rows of the given lists of a list table whose RFC is one of rfcs (none: only the table's columns).
@@ -84,6 +84,51 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer
                     tr.Commit();
                     return id;
                 }
+            }
+        }
+
+        // Stores the investigation status of an RFC for a list (Articulo; -1 the general one); an empty status removes it.
+        public void GuardarEstatus(string rfc, int articulo, string estatus, string usuario)
+        {
+            string sql = estatus.Length == 0 ? "DELETE FROM BL_EstatusRFC WHERE RFC = @rfc AND Articulo = @articulo"
+                : "INSERT INTO BL_EstatusRFC (RFC, Articulo, Estatus, Usuario, Fecha) VALUES (@rfc, @articulo, @estatus, @usuario, NOW()) " +
+                  "ON DUPLICATE KEY UPDATE Estatus = @estatus, Usuario = @usuario, Fecha = NOW()";
+            Ejecutar(sql, new MySqlParameter("@rfc", rfc), new MySqlParameter("@articulo", articulo), new MySqlParameter("@estatus", estatus), new MySqlParameter("@usuario", usuario));
+        }
+
+        // The stored statuses (RFC, Articulo, Estatus, Usuario) of the RFCs for those lists.
+        public DataTable Estatus(IList<string> rfcs, int[] articulos)
+        {
+            if (rfcs.Count == 0)
+                return new DataTable();
+            var parametros = new List<MySqlParameter>();
+            string sql = "SELECT RFC, Articulo, Estatus, Usuario FROM BL_EstatusRFC WHERE RFC IN (" + Parametros("@r", rfcs, parametros) + ") AND Articulo IN (" +
+                Parametros("@a", articulos.Select(a => a.ToString()), parametros) + ")";
+            return Tabla(sql, parametros.ToArray());
+        }
+
+        // The files attached to an RFC for a list: Id, Archivo, Fecha.
+        public DataTable Adjuntos(string rfc, int articulo)
+        {
+            return Tabla("SELECT Id, Archivo, Fecha FROM BL_Adjuntos WHERE RFC = @rfc AND Articulo = @articulo ORDER BY Id",
+                new MySqlParameter("@rfc", rfc), new MySqlParameter("@articulo", articulo));
+        }
+
+        public void GuardarAdjunto(string rfc, string origen, int articulo, string archivo, byte[] contenido)
+        {
+            Ejecutar("INSERT INTO BL_Adjuntos (RFC, Origen, Articulo, Archivo, Contenido, Fecha) VALUES (@rfc, @origen, @articulo, @archivo, @contenido, NOW())",
+                new MySqlParameter("@rfc", rfc), new MySqlParameter("@origen", origen), new MySqlParameter("@articulo", articulo),
+                new MySqlParameter("@archivo", archivo), new MySqlParameter("@contenido", contenido));
+        }
+
+        private static void Ejecutar(string sql, params MySqlParameter[] parametros)
+        {
+            using (MySqlConnection cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (MySqlCommand cmd = new MySqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddRange(parametros);
+                cn.Open();
+                cmd.ExecuteNonQuery();
             }
         }
 

@@ -1,20 +1,13 @@
-using System;
-using System.Windows.Forms;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 
 namespace BlackListsNET.Forms.Reportes
 {
-    public class xLNP180010 : Form
+    // Reporte Concentrado 2.0: the division report of xLNP110101 with no detail or totals options, always the RFC list.
+    public class xLNP180010 : xLNP110101
     {
         public xLNP180010()
         {
-            throw new NotImplementedException("Reports and logs by division (BLAL, BLAU, BLAV, BLAN)");
+            Detalles = CLS_Enums_Info.ConcentratedReport.Detallado;
         }
-
-        public CLS_Enums_Info.ArticleType Article { get; set; }
-        public CLS_Enums_Info.InvoicesModule Modulo { get; set; }
-        public CLS_Enums_Info.DeleteFile DeleteFile { get; set; }
-        public CLS_Enums_Info.SendMail SendMail { get; set; }
-        public CLS_Enums_Info.OriginType OriginType { get; set; }
     }
 }

@@ -33,10 +33,20 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.DataLayer
     {
         public DataRow GetByUUID(string uuid, string connectionString)
         {
+            return Get("UUID", uuid, connectionString);
+        }
+
+        public DataRow GetById(int id, string connectionString)
+        {
+            return Get("ID", id, connectionString);
+        }
+
+        private static DataRow Get(string field, object value, string connectionString)
+        {
             using (MySqlConnection cn = new MySqlConnection(connectionString))
-            using (MySqlCommand cmd = new MySqlCommand("SELECT * FROM gMaestraSAT WHERE UUID = @uuid", cn))
+            using (MySqlCommand cmd = new MySqlCommand("SELECT * FROM gMaestraSAT WHERE " + field + " = @value", cn))
             {
-                cmd.Parameters.AddWithValue("@uuid", uuid);
+                cmd.Parameters.AddWithValue("@value", value);
                 DataTable dt = new DataTable();
                 new MySqlDataAdapter(cmd).Fill(dt);
                 return dt.Rows.Count == 0 ? null : dt.Rows[0];
@@ -64,7 +74,16 @@ namespace LORVAVEX.MINETRA.Satelites.AuditaNET.Core.BusinessLayer
 
         public CLS_gMaestraInfo GetEntityObjectByUUID(string uuid, string connectionString)
         {
-            DataRow r = gMaestraDAL.GetByUUID(uuid, connectionString);
+            return Info(gMaestraDAL.GetByUUID(uuid, connectionString));
+        }
+
+        public CLS_gMaestraInfo GetEntityObjectById(int id, string connectionString)
+        {
+            return Info(gMaestraDAL.GetById(id, connectionString));
+        }
+
+        private static CLS_gMaestraInfo Info(DataRow r)
+        {
             if (r == null)
                 return null;
             return new CLS_gMaestraInfo

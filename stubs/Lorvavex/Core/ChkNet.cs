@@ -1,5 +1,6 @@
 // Stand-in for the maker's (LORVAVEX) framework CHK.Net projects and satellites, written from its callers.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects;
@@ -23,6 +24,7 @@ namespace LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects
 
     public class CLS_SatelliteInfo
     {
+        public string Name { get; set; }
     }
 }
 
@@ -30,24 +32,30 @@ namespace LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer
 {
     public class CLS_Project
     {
-        // Projects.sys: one project per line, Id|ConfigurationName|Server|User|Password|EstuderDatabase|PasswordDatabase|EbookDatabase
         public CLS_ProjectInfo GetProjectFromSys(int id)
         {
+            return GetProjectsFromSys().Find(p => p.Id == id);
+        }
+
+        // Projects.sys: one project per line, Id|ConfigurationName|Server|User|Password|EstuderDatabase|PasswordDatabase|EbookDatabase
+        public List<CLS_ProjectInfo> GetProjectsFromSys()
+        {
+            var projects = new List<CLS_ProjectInfo>();
             string path = ConfigurationManager.AppSettings["ProjectsSys"];
             if (string.IsNullOrEmpty(path))
-                return null;
+                return projects;
             if (!Path.IsPathRooted(path))
                 path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
             if (!File.Exists(path))
-                return null;
+                return projects;
             foreach (string line in File.ReadAllLines(path))
             {
                 if (string.IsNullOrWhiteSpace(line) || line.TrimStart().StartsWith("#"))
                     continue;
                 string[] f = line.Split('|');
-                if (f.Length < 8 || !int.TryParse(f[0].Trim(), out int projectId) || projectId != id)
+                if (f.Length < 8 || !int.TryParse(f[0].Trim(), out int projectId))
                     continue;
-                return new CLS_ProjectInfo
+                projects.Add(new CLS_ProjectInfo
                 {
                     Id = projectId,
                     ConfigurationName = f[1].Trim(),
@@ -59,17 +67,26 @@ namespace LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer
                     EbookDatabase = f[7].Trim(),
                     IdSerial = 0,
                     LicenseSerial = ""
-                };
+                });
             }
-            return null;
+            return projects;
         }
     }
 
+    // The satellites installed in the project: the rows their installation scripts add to eBook_Satelites.
     public class CLS_SatelliteBAL
     {
         public CLS_SatelliteInfo GetSatellite(string name)
         {
-            throw new NotImplementedException("Actions on verification results");
+            try
+            {
+                return LORVAVEX.MINETRA.CoreFoundation.eBook.BookSql.Table("SELECT Nombre FROM eBook_Satelites WHERE Nombre = @nombre",
+                    new MySqlConnector.MySqlParameter("@nombre", name)).Rows.Count == 0 ? null : new CLS_SatelliteInfo { Name = name };
+            }
+            catch (MySqlConnector.MySqlException ex) when (ex.ErrorCode == MySqlConnector.MySqlErrorCode.NoSuchTable)
+            {
+                return null;
+            }
         }
     }
 }

@@ -269,19 +269,34 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks
         }
     }
 
+    // The subsets (eBook_Subsets): a name and the query of its rows, which takes the button's FILTER_PARM values.
     public class CLS_SubSet
     {
         public CLS_SubsetInfo GetSubSetConfiguration(string subsetName)
         {
-            throw new NotImplementedException("Actions on verification results");
+            DataTable dt;
+            try
+            {
+                dt = BookSql.Table("SELECT Id FROM eBook_Subsets WHERE Nombre = @nombre", new MySqlParameter("@nombre", subsetName));
+            }
+            catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.NoSuchTable)
+            {
+                return null;
+            }
+            return dt.Rows.Count == 0 ? null : new CLS_SubsetInfo { Id = Convert.ToInt32(dt.Rows[0]["Id"]) };
         }
     }
 
     public class CLS_Process
     {
+        // A subset button: shows the subset's rows for the given parameters (the query's @ parameters) in a preview window.
         public void ExecuteProcess(CLS_ButtonInfo button, Hashtable parameters)
         {
-            throw new NotImplementedException("Actions on verification results");
+            var values = new System.Collections.Generic.List<MySqlParameter>();
+            foreach (DictionaryEntry p in parameters)
+                values.Add(new MySqlParameter("@" + p.Key, p.Value));
+            string sql = (string)BookSql.Table("SELECT Consulta FROM eBook_Subsets WHERE Id = @id", new MySqlParameter("@id", button.OptionTypeId)).Rows[0]["Consulta"];
+            new BusinessLayer.ReportPreviewForm(BookSql.Table(sql, values.ToArray())) { Text = button.Description }.Show();
         }
     }
 }

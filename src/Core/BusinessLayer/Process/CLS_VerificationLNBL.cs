@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.GeneralConfig;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.DataLayer;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.Process;
@@ -21,8 +22,6 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
 {
     public class CLS_VerificationLNBL
     {
-        private const string Acciones = "Actions on verification results";
-
         public delegate void Callback(object sender, CLS_BackgroundResponseInfo e);
 
         public event Callback OnCallback;
@@ -84,7 +83,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
         public void LoadDefaultValues(CLS_Enums_Info.OriginType origin, int article, CLS_Enums_Info.VerificationType type)
         {
             var articulo = (CLS_Enums_Info.ArticleType)article;
-            CLS_HistorialVerificacionArticulo69Info ultimo = new CLS_HistorialVerificacionArticulo69BAL("").GetLastHistorial(articulo, CLS_Enums_Info.GeneralOrIndividual.General);
+            CLS_HistorialVerificacionArticulo69Info ultimo = new CLS_HistorialVerificacionArticulo69BAL("").GetLastHistorial(articulo, StyleType);
             Enviar(new CLS_BackgroundResponseInfo { StepCustom = "CONTROLDATEVERIFICATION", StrValue = ultimo == null ? "" : ultimo.Fecha.ToString() });
             Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFECHADESCARGA", StrValue = dal.UltimaDescarga(ListasSAT(articulo)) });
             if (articulo != CLS_Enums_Info.ArticleType.Art69B)
@@ -117,20 +116,22 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                 List<string> lista = rfcs.Rows.Cast<DataRow>().Select(r => (string)r["RFC"]).Distinct().ToList();
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWLOADING", MssgGral = "Verificando RFC", MssgDet = string.Format("Buscando {0} RFC en las listas...", lista.Count) });
                 bool art69B = ArtType == CLS_Enums_Info.ArticleType.Art69B;
+                // The individual screen takes its grids under other step names.
+                string grid = StyleType == CLS_Enums_Info.GeneralOrIndividual.Individual ? "LOADONGRIDINDIVIDUAL" : "LOADONGRID";
                 string tablaSAT = art69B || ArtType == CLS_Enums_Info.ArticleType.Art69BBis ? "BL_Articulo69B" : "BL_Articulo69";
                 DataSet servicio = VerifyType == CLS_Enums_Info.VerificationType.WS ? ConsultarServicio(lista) : null;
 
                 DataTable sat = Resultado(rfcs, lista, tablaSAT, ListasSAT(ArtType), servicio, ArtType);
-                Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDGENERALINICIO", TableValue = sat });
+                Enviar(new CLS_BackgroundResponseInfo { StepCustom = grid == "LOADONGRID" ? "LOADONGRIDGENERALINICIO" : grid + "INICIO", TableValue = sat });
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMAT" });
                 DataTable dof = null, not = null;
                 if (art69B)
                 {
                     dof = Resultado(rfcs, lista, "BL_PublicacionesDOF", new[] { ListaDOF }, servicio, CLS_Enums_Info.ArticleType.DOF);
-                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDDOF", TableValue = dof });
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = grid + "DOF", TableValue = dof });
                     Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMATDOF" });
                     not = Resultado(rfcs, lista, "BL_Notificaciones", new[] { ListaNOT }, servicio, CLS_Enums_Info.ArticleType.Notificaciones);
-                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADONGRIDNOT", TableValue = not });
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = grid + "NOT", TableValue = not });
                     Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADFORMATNOT" });
                 }
                 DataTable resumen = Resumen(rfcs, sat, dof, not);
@@ -140,6 +141,8 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                 DateTime fecha = DateTime.Now;
                 int id = dal.GuardarHistorial(fecha, (int)ArtType, (int)VerifyType, (int)OriginType, (int)StyleType, gUsuario.Login, lista.Count, resumen);
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "IDBITACORA", IntValue = id });
+                if (AutoSend)
+                    Correo(id, ArtType, new CLS_ConfiguracionLNBAL().GetGeneralConfigInfo()?.CorreoDestinatarios, "", sat, dof, not, resumen);
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "CONTROLDATEVERIFICATION", StrValue = fecha.ToString() });
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "FINISHED" });
             }
@@ -160,6 +163,13 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
             rfcs.Columns.Add("RFC");
             rfcs.Columns.Add("RAZONSOCIAL");
             rfcs.Columns.Add("ORIGEN");
+            // Individual: the typed RFCs, one per line or separated by blanks, commas or semicolons.
+            if (StyleType == CLS_Enums_Info.GeneralOrIndividual.Individual)
+            {
+                foreach (string rfc in (RFCs ?? "").ToUpper().Split(new[] { '\r', '\n', '\t', ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
+                    rfcs.Rows.Add(rfc, "", "MANUAL");
+                return rfcs;
+            }
             if (excel != null)
             {
                 using (var libro = new XLWorkbook(excel))
@@ -245,6 +255,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                     nueva["ADJUNTOS"] = adjuntos.Contains((string)origen["RFC"]);
                     resultado.Rows.Add(nueva);
                 }
+            AgregarEstatus(resultado, (int)articulo, true);
             return resultado;
         }
 
@@ -282,6 +293,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                 if (alerta || SeeRFCIndidents != CLS_Enums_Info.SeeRFCIncidents.Si)
                     resumen.Rows.Add(fila);
             }
+            AgregarEstatus(resumen, 0, false);
             return resumen;
         }
 
@@ -291,24 +303,130 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
             callBack.FireEvent(info);
         }
 
+        // Mails the shown results of a history entry (an .xlsx with a sheet per table) from a background thread.
         public void SendResult(int idBitacora, CLS_Enums_Info.ArticleType article, DataTable sat, string para, string cc, DataTable dof, DataTable not, DataTable resumen)
         {
-            throw new NotImplementedException(Acciones);
+            new Thread(() =>
+            {
+                try
+                {
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWLOADING", MssgGral = "Enviando correo", MssgDet = "Enviando el resultado de la verificación..." });
+                    Correo(idBitacora, article, para, cc, sat, dof, not, resumen);
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = "Correo enviado a " + para + "." });
+                }
+                catch (Exception ex)
+                {
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWERROR", MssgGral = "No fue posible enviar el correo: " + ex.Message });
+                }
+                finally
+                {
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "HIDELOADING" });
+                }
+            }) { IsBackground = true }.Start();
         }
 
+        private static void Correo(int idBitacora, CLS_Enums_Info.ArticleType article, string para, string cc, DataTable sat, DataTable dof, DataTable not, DataTable resumen)
+        {
+            var tablas = new[] { ("SAT", sat), ("DOF", dof), ("Notificaciones", not), ("Resumen", resumen) };
+            string archivo = Path.Combine(Path.GetTempPath(), string.Format("ResultadoVerificacion_{0}_{1:yyyyMMddHHmmss}.xlsx", idBitacora, DateTime.Now));
+            var cuerpo = new System.Text.StringBuilder();
+            cuerpo.AppendFormat("Resultado de la verificación No. {0} ({1}) en las listas negras del SAT.\r\n\r\n", idBitacora, Nombre(article));
+            using (var libro = new XLWorkbook())
+            {
+                foreach (var (nombre, tabla) in tablas)
+                {
+                    cuerpo.AppendFormat("{0}: {1} registro(s)\r\n", nombre, tabla == null ? 0 : tabla.Rows.Count);
+                    if (tabla != null)
+                        libro.Worksheets.Add(tabla.Copy(), nombre);
+                }
+                if (libro.Worksheets.Count == 0)
+                    libro.Worksheets.Add("Resumen");
+                libro.SaveAs(archivo);
+            }
+            cuerpo.Append("\r\nEl detalle va en el archivo adjunto.");
+            try
+            {
+                new CLS_CorreoBAL().Enviar(para, cc, "Resultado de verificación de listas negras No. " + idBitacora, cuerpo.ToString(), archivo);
+            }
+            finally
+            {
+                File.Delete(archivo);
+            }
+        }
+
+        // The receipt of the checked rows: table Acuse (article, download date, user, date) and table RFC (their list data).
         public void AcuseVerificacion(DataTable table, CLS_Enums_Info.ArticleType article, GridCheckBoxRowSelector selected, string fechaDescarga)
         {
-            throw new NotImplementedException(Acciones);
+            var acuse = new DataTable("Acuse");
+            foreach (string columna in new[] { "Articulo", "FechaDescarga", "Usuario", "Fecha" })
+                acuse.Columns.Add(columna);
+            acuse.Rows.Add(Nombre(article), fechaDescarga, gUsuario.Login, DateTime.Now.ToString());
+            DataTable rfcs = table.Clone();
+            rfcs.TableName = "RFC";
+            if (rfcs.Columns.Contains("ADJUNTOS"))
+                rfcs.Columns.Remove("ADJUNTOS");
+            foreach (DataRow fila in Seleccionados(selected))
+                rfcs.Rows.Add(rfcs.Columns.Cast<DataColumn>().Select(c => fila[c.ColumnName]).ToArray());
+            var ds = new DataSet("AcuseVerificacion");
+            ds.Tables.Add(acuse);
+            ds.Tables.Add(rfcs);
+            Enviar(new CLS_BackgroundResponseInfo { StepCustom = "LOADREPORTRPT", Obj = ds, StrValue = "AcuseVerificacion.rpt" });
         }
 
+        // Stores (empty: removes) the status of the checked RFCs for that list and shows it in the rows of table.
         public void CambiarEstatusInvestigacion(GridCheckBoxRowSelector selected, string estatus, CLS_Enums_Info.ArticleType article, CLS_Enums_Info.GeneralOrIndividual style, DataTable table)
         {
-            throw new NotImplementedException(Acciones);
+            foreach (string rfc in Seleccionados(selected).Select(r => r["RFC"].ToString()).Distinct())
+            {
+                dal.GuardarEstatus(rfc, (int)article, estatus, gUsuario.Login);
+                if (table.Columns.Contains("ESTATUSINVESTIGACION"))
+                    foreach (DataRow fila in table.Rows.Cast<DataRow>().Where(r => r["RFC"].ToString() == rfc))
+                    {
+                        fila["ESTATUSINVESTIGACION"] = estatus;
+                        fila["USUARIOCAMBIODEESTATUS"] = estatus.Length == 0 ? "" : gUsuario.Login;
+                    }
+            }
         }
 
+        // Stores (empty: removes) the general status of the checked RFCs; the form writes it into its tables on UPDATEESTATUS.
         public void CambiarEstatusInvestigacionGeneral(GridCheckBoxRowSelector selected, string estatus)
         {
-            throw new NotImplementedException(Acciones);
+            foreach (string rfc in Seleccionados(selected).Select(r => r["RFC"].ToString()).Distinct())
+                dal.GuardarEstatus(rfc, EstatusGeneral, estatus, gUsuario.Login);
+            Enviar(new CLS_BackgroundResponseInfo { StepCustom = "UPDATEESTATUS", StrValue = estatus });
+        }
+
+        private static string Nombre(CLS_Enums_Info.ArticleType article)
+        {
+            return new[] { "Artículo 69", "Artículo 69-B", "Artículo 69-B Bis", "Artículo 69 Extraordinario", "DOF", "Notificaciones", "REPSE" }[(int)article];
+        }
+
+        // The general status is kept with this list number.
+        private const int EstatusGeneral = -1;
+
+        private static IEnumerable<DataRow> Seleccionados(GridCheckBoxRowSelector selected)
+        {
+            for (int i = 0; i < selected.SelectedCount; i++)
+                yield return ((DataRowView)selected.GetSelectedRow(i)).Row;
+        }
+
+        // Adds the stored statuses of the RFCs (of that list and the general one) to a result table, before ADJUNTOS.
+        private void AgregarEstatus(DataTable tabla, int articulo, bool porLista)
+        {
+            int posicion = tabla.Columns.Contains("ADJUNTOS") ? tabla.Columns["ADJUNTOS"].Ordinal : tabla.Columns.Count;
+            var columnas = new List<string> { "ESTATUSINVESTIGACIONGENERAL", "USUARIOCAMBIOESTATUSGENERAL" };
+            if (porLista)
+                columnas.InsertRange(0, new[] { "ESTATUSINVESTIGACION", "USUARIOCAMBIODEESTATUS" });
+            foreach (string columna in columnas)
+                tabla.Columns.Add(columna).SetOrdinal(posicion++);
+            List<string> rfcs = tabla.Rows.Cast<DataRow>().Select(r => r["RFC"].ToString()).Distinct().ToList();
+            foreach (DataRow estatus in dal.Estatus(rfcs, porLista ? new[] { articulo, EstatusGeneral } : new[] { EstatusGeneral }).Rows)
+                foreach (DataRow fila in tabla.Rows.Cast<DataRow>().Where(r => string.Equals(r["RFC"].ToString(), estatus["RFC"].ToString(), StringComparison.OrdinalIgnoreCase)))
+                {
+                    bool general = Convert.ToInt32(estatus["Articulo"]) == EstatusGeneral;
+                    fila[general ? "ESTATUSINVESTIGACIONGENERAL" : "ESTATUSINVESTIGACION"] = estatus["Estatus"];
+                    fila[general ? "USUARIOCAMBIOESTATUSGENERAL" : "USUARIOCAMBIODEESTATUS"] = estatus["Usuario"];
+                }
         }
     }
 }

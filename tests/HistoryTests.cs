@@ -20,28 +20,8 @@ using Xunit;
 namespace BlackListsNET.Tests
 {
     // History screens (BLAI, BLAJ, BLAS, BLAT) after a download from a ListServer on stubs/ListServer/data.
-    public class HistoryTests : IDisposable
+    public class HistoryTests : DownloadedListsTest
     {
-        private readonly string temp = Path.Combine(Path.GetTempPath(), "blacklists-history-" + Guid.NewGuid().ToString("N"));
-        private readonly ListServerHost server;
-
-        public HistoryTests()
-        {
-            UiTest.EmptyDatabase();
-            new CHKBlackListsNET().ExecuteAssemblyBookStructure();
-            new CLS_ConfiguracionLNBAL().SaveGeneralConfigInfo(new CLS_ConfiguracionLNInfo { DirDescargaCSV = Path.Combine(temp, "csv"), DirDescargaXML = Path.Combine(temp, "xml") });
-            server = new ListServerHost(new Uri(ConfigurationManager.AppSettings["UrlArticulo69B"]).Port,
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ListServer/data"));
-            server.Start();
-            new CLS_DownloadBL("").Start();
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            if (Directory.Exists(temp))
-                Directory.Delete(temp, true);
-        }
 
         [Fact]
         public void BlaiListsTheBackupFilesAndDownloadsTheChosenOne()

@@ -26,33 +26,17 @@ namespace BlackListsNET.Tests
     // General verification (BLAQ, BLAGBBIS): two suppliers and a client, the lists downloaded from a ListServer on stubs/ListServer/data.
     // EMP120315QX4 (supplier): Cancelados, 69-B Definitivo, DOF; TRM1803016K2 (supplier): Exigibles, Notificaciones;
     // GAMA8802145T1 (client): Cancelados, 69-B Bis.
-    public class VerificationTests : IDisposable
+    public class VerificationTests : DownloadedListsTest
     {
-        private readonly string temp = Path.Combine(Path.GetTempPath(), "blacklists-verification-" + Guid.NewGuid().ToString("N"));
-        private readonly ListServerHost server;
         private readonly List<string> messages = new List<string>();
 
         public VerificationTests()
         {
-            UiTest.EmptyDatabase();
-            new CHKBlackListsNET().ExecuteAssemblyBookStructure();
-            new CLS_ConfiguracionLNBAL().SaveGeneralConfigInfo(new CLS_ConfiguracionLNInfo { DirDescargaCSV = Path.Combine(temp, "csv"), DirDescargaXML = Path.Combine(temp, "xml") });
-            server = new ListServerHost(new Uri(ConfigurationManager.AppSettings["UrlArticulo69B"]).Port,
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ListServer/data"));
-            server.Start();
-            new CLS_DownloadBL("").Start();
             var integrador = new CLS_IntegradorConfigBAL();
             int proveedores = integrador.GetId("eIntegradorProveedores"), clientes = integrador.GetId("eIntegradorClientes");
             integrador.SaveEmpresa(proveedores, null, "EMP120315QX4", "Empresa Ficticia Uno");
             integrador.SaveEmpresa(proveedores, null, "TRM1803016K2", "Transportes Ramirez Mora");
             integrador.SaveEmpresa(clientes, null, "GAMA8802145T1", "Ana Garcia Martinez");
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            if (Directory.Exists(temp))
-                Directory.Delete(temp, true);
         }
 
         [Fact]

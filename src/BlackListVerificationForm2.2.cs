@@ -175,7 +175,7 @@ namespace BlackListsNET.Forms
         /// </summary>
         private void xLNP020112_Load(object sender, EventArgs e)
         {
-            // For any article but Article69B (the only one with DOF and notifications), tab pages 2 and 3 and their related controls are hidden.
+            // Tab pages 2 and 3 (DOF, Notificaciones) and their related controls are hidden for any article but Article69B.
             // This depends on the tab order set in the designer.
             if (CurrentArticle != ArticleType.Article69B)
             {

@@ -14,13 +14,10 @@ using ClosedXML.Excel;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.InternalBooks;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.GeneralConfig;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralConfig;
 using LORVAVEX.MINETRA.WinForms.eBook.Forms;
 using LORVAVEX.PROCNASA.GLOBAL;
-using ListServer;
 using MySqlConnector;
 using Xunit;
 
@@ -28,24 +25,16 @@ namespace BlackListsNET.Tests
 {
     // Actions on the results of a general 69-B verification (the data of VerificationTests): EMP120315QX4 (supplier) is in
     // 69-B and the DOF, TRM1803016K2 (supplier) in the notifications, GAMA8802145T1 (client) nowhere.
-    public class ActionTests : IDisposable
+    public class ActionTests : DownloadedListsTest
     {
         private const string Emp = "EMP120315QX4";
-        private readonly string temp = Path.Combine(Path.GetTempPath(), "blacklists-actions-" + Guid.NewGuid().ToString("N"));
-        private readonly ListServerHost server;
         private readonly List<string> messages = new List<string>();
         private readonly string mails = ((SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp")).SpecifiedPickupDirectory.PickupDirectoryLocation;
 
         public ActionTests()
         {
-            UiTest.EmptyDatabase();
             gUsuario.Login = "auditor";
-            new CHKBlackListsNET().ExecuteAssemblyBookStructure();
             new CLS_ConfiguracionLNBAL().SaveGeneralConfigInfo(new CLS_ConfiguracionLNInfo { DirDescargaCSV = Path.Combine(temp, "csv"), DirDescargaXML = Path.Combine(temp, "xml"), CorreoDestinatarios = "admin@empresa.mx" });
-            server = new ListServerHost(new Uri(ConfigurationManager.AppSettings["UrlArticulo69B"]).Port,
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ListServer/data"));
-            server.Start();
-            new CLS_DownloadBL("").Start();
             var integrador = new CLS_IntegradorConfigBAL();
             int proveedores = integrador.GetId("eIntegradorProveedores"), clientes = integrador.GetId("eIntegradorClientes");
             integrador.SaveEmpresa(proveedores, null, Emp, "Empresa Ficticia Uno");
@@ -53,13 +42,6 @@ namespace BlackListsNET.Tests
             integrador.SaveEmpresa(clientes, null, "GAMA8802145T1", "Ana Garcia Martinez");
             if (Directory.Exists(mails))
                 Directory.Delete(mails, true);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            if (Directory.Exists(temp))
-                Directory.Delete(temp, true);
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,12 +9,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.GeneralConfig;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
-using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralConfig;
 using LORVAVEX.PROCNASA.GLOBAL;
-using ListServer;
 using MySqlConnector;
 using Xunit;
 
@@ -25,30 +19,10 @@ namespace BlackListsNET.Tests
     // Individual verification (BLAR, BLAIBBIS) of typed RFCs, the lists downloaded from a ListServer on stubs/ListServer/data.
     // EMP120315QX4: Cancelados, 69-B Definitivo, DOF; TRM1803016K2: Exigibles, Notificaciones; GAMA8802145T1: Cancelados, 69-B Bis;
     // XAXX010101000: none.
-    public class IndividualVerificationTests : IDisposable
+    public class IndividualVerificationTests : DownloadedListsTest
     {
         private const string Typed = "EMP120315QX4\r\ntrm1803016k2, XAXX010101000\r\n";
-        private readonly string temp = Path.Combine(Path.GetTempPath(), "blacklists-individual-" + Guid.NewGuid().ToString("N"));
-        private readonly ListServerHost server;
         private readonly List<string> messages = new List<string>();
-
-        public IndividualVerificationTests()
-        {
-            UiTest.EmptyDatabase();
-            new CHKBlackListsNET().ExecuteAssemblyBookStructure();
-            new CLS_ConfiguracionLNBAL().SaveGeneralConfigInfo(new CLS_ConfiguracionLNInfo { DirDescargaCSV = Path.Combine(temp, "csv"), DirDescargaXML = Path.Combine(temp, "xml") });
-            server = new ListServerHost(new Uri(ConfigurationManager.AppSettings["UrlArticulo69B"]).Port,
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ListServer/data"));
-            server.Start();
-            new CLS_DownloadBL("").Start();
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            if (Directory.Exists(temp))
-                Directory.Delete(temp, true);
-        }
 
         [Fact]
         public void BlarLocal69BShowsTheTypedRfcsOnAllTabs()

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
+using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 
 namespace BlackListsNET.Forms.Digitalizador
@@ -26,7 +27,7 @@ namespace BlackListsNET.Forms.Digitalizador
 
         private void ScannerForm_Load(object sender, EventArgs e)
         {
-            labelRFC.Text = string.Format("RFC: {0}    Origen: {1}    Lista: {2}", RFC, Origen, Articulo);
+            labelRFC.Text = string.Format("RFC: {0}    Origen: {1}    Lista: {2}", RFC, Origen.ToString().ToUpper(), CLS_VerificationLNBL.Nombre(Articulo));
             CargarAdjuntos();
         }
 

@@ -396,7 +396,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
             Enviar(new CLS_BackgroundResponseInfo { StepCustom = "UPDATEESTATUS", StrValue = estatus });
         }
 
-        private static string Nombre(CLS_Enums_Info.ArticleType article)
+        internal static string Nombre(CLS_Enums_Info.ArticleType article)
         {
             return new[] { "Artículo 69", "Artículo 69-B", "Artículo 69-B Bis", "Artículo 69 Extraordinario", "DOF", "Notificaciones", "REPSE" }[(int)article];
         }

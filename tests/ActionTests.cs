@@ -20,6 +20,7 @@ using LORVAVEX.MINETRA.WinForms.eBook.Forms;
 using LORVAVEX.PROCNASA.GLOBAL;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -298,21 +299,6 @@ namespace BlackListsNET.Tests
             Match part = Regex.Match(text, @"filename=""?ResultadoVerificacion_[^\r\n]*\.xlsx""?[\s\S]*?\r?\n\r?\n([\s\S]*?)\r?\n--");
             using (var book = new XLWorkbook(new MemoryStream(Convert.FromBase64String(part.Groups[1].Value))))
                 return (text, book.Worksheets.Select(w => w.Name + ":" + (w.RowsUsed().Count() - 1)).ToArray());
-        }
-
-        private static T F<T>(object owner, string field) =>
-            (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-
-        private static IEnumerable<Control> All(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
-        private static object Sql(string sql)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            {
-                cn.Open();
-                return new MySqlCommand(sql, cn).ExecuteScalar();
-            }
         }
     }
 }

@@ -15,6 +15,7 @@ using LORVAVEX.PROCNASA.GLOBAL;
 using ListServer;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -146,15 +147,6 @@ namespace BlackListsNET.Tests
 
         private static IEnumerable<Control> Controls(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
-
-        private static object Sql(string sql)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            {
-                cn.Open();
-                return new MySqlCommand(sql, cn).ExecuteScalar();
-            }
-        }
 
         private static string[] Rfcs(string table, string list)
         {

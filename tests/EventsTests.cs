@@ -19,6 +19,7 @@ using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 using LORVAVEX.PROCNASA.GLOBAL;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -265,17 +266,6 @@ namespace BlackListsNET.Tests
                 new MySqlParameter("@uuid", uuid), new MySqlParameter("@emisor", emisor), new MySqlParameter("@fecha", fecha), new MySqlParameter("@moneda", moneda),
                 new MySqlParameter("@tc", tipoCambio), new MySqlParameter("@total", total), new MySqlParameter("@estatus", estatus), new MySqlParameter("@xml", Xml(uuid)));
             Sql("INSERT INTO gComprobanteSAT (IdMaestra, SelloCFD) SELECT ID, 'SELLO0123456789' FROM gMaestraSAT WHERE UUID = @uuid", new MySqlParameter("@uuid", uuid));
-        }
-
-        private static object Sql(string sql, params MySqlParameter[] parameters)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            using (var cmd = new MySqlCommand(sql, cn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
         }
     }
 }

@@ -16,6 +16,7 @@ using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process;
 using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralConfig;
 using ListServer;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -123,9 +124,6 @@ namespace BlackListsNET.Tests
             });
             Assert.Equal(new[] { "OfficeHistoryForm|4", "NotificationHistoryForm|3" }, opened);
         }
-
-        private static T F<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
 
         private static string[] Rows(GridView view, params string[] columns) =>
             Enumerable.Range(0, view.DataRowCount).Select(r => string.Join("|", columns.Select(c =>

@@ -13,6 +13,7 @@ using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects;
 using LORVAVEX.PROCNASA.GLOBAL;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -152,17 +153,5 @@ namespace BlackListsNET.Tests
         private static string[] Rows(DataGridView grid, string[] columns) =>
             grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Where(c => grid.Columns.Contains(c)).Select(c => Convert.ToString(r.Cells[c].Value))))
                 .OrderBy(r => r, StringComparer.Ordinal).ToArray();
-
-        private static T F<T>(object owner, string field) =>
-            (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-
-        private static object Sql(string sql)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            {
-                cn.Open();
-                return new MySqlCommand(sql, cn).ExecuteScalar();
-            }
-        }
     }
 }

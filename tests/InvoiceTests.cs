@@ -11,6 +11,7 @@ using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer;
 using LORVAVEX.PROCNASA.GLOBAL;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -161,17 +162,6 @@ namespace BlackListsNET.Tests
                 new MySqlParameter("@uuid", uuid), new MySqlParameter("@emisor", emisor), new MySqlParameter("@receptor", receptor),
                 new MySqlParameter("@xml", "<cfdi:Comprobante Folio=\"" + uuid + "\">\r\n  <cfdi:Emisor Rfc=\"" + emisor + "\"/>\r\n</cfdi:Comprobante>"));
             Sql("INSERT INTO gComprobanteSAT (IdMaestra, SelloCFD) SELECT ID, 'SELLO0123456789' FROM gMaestraSAT WHERE UUID = @uuid", new MySqlParameter("@uuid", uuid));
-        }
-
-        private static void Sql(string sql, params MySqlParameter[] parameters)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            using (var cmd = new MySqlCommand(sql, cn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
         }
     }
 }

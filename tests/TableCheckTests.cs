@@ -14,6 +14,7 @@ using LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.GeneralConfig;
 using LORVAVEX.PROCNASA.GLOBAL;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -36,15 +37,6 @@ namespace BlackListsNET.Tests
                 return true;
             });
             return done;
-        }
-
-        private static void Sql(string sql)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            {
-                cn.Open();
-                new MySqlCommand(sql, cn).ExecuteNonQuery();
-            }
         }
 
         [Fact]

@@ -52,6 +52,24 @@ namespace BlackListsNET.Tests
         public static string MessageText(Form box) =>
             (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 
+        public static object Sql(string sql, params MySqlParameter[] parameters)
+        {
+            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddRange(parameters);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        // A field of a form or control, private ones included.
+        public static T F<T>(object owner, string field) =>
+            (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
         // Points the program at App.config's database and empties it (tables and procedures).
         public static void EmptyDatabase()
         {

@@ -20,6 +20,7 @@ using LORVAVEX.PROCNASA.GLOBAL;
 using ListServer;
 using MySqlConnector;
 using Xunit;
+using static BlackListsNET.Tests.UiTest;
 
 namespace BlackListsNET.Tests
 {
@@ -221,20 +222,5 @@ namespace BlackListsNET.Tests
                 .OrderBy(r => r, StringComparer.Ordinal).ToArray();
 
         private static string Label(Form form, string name) => F<Control>(form, name).Text;
-
-        private static T F<T>(object owner, string field) =>
-            (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-
-        private static IEnumerable<Control> All(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
-        private static object Sql(string sql)
-        {
-            using (var cn = new MySqlConnection(CONFIG.CONN_STRING_BOOK))
-            {
-                cn.Open();
-                return new MySqlCommand(sql, cn).ExecuteScalar();
-            }
-        }
     }
 }

@@ -12,7 +12,9 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/"$DB_PORT") 2>/dev/null; then
   mariadbd --user=root --datadir="$DB_DIR" --socket="$DB_DIR/sock" --port="$DB_PORT" --bind-address=127.0.0.1 >"$DB_DIR.log" 2>&1 &
   for _ in $(seq 60); do [ -S "$DB_DIR/sock" ] && mariadb-admin --socket="$DB_DIR/sock" -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 fi
-[ -S "$DB_DIR/sock" ] && ROOT_SQL="mariadb -uroot --socket=$DB_DIR/sock"
+if [ -S "$DB_DIR/sock" ] && mariadb-admin --socket="$DB_DIR/sock" -uroot ping >/dev/null 2>&1; then
+  ROOT_SQL="mariadb -uroot --socket=$DB_DIR/sock"
+fi
 $ROOT_SQL <<SQL
 CREATE USER IF NOT EXISTS '$(setting DbUser)'@'%' IDENTIFIED BY '$(setting DbPassword)';
 CREATE USER IF NOT EXISTS '$(setting DbUser)'@'localhost' IDENTIFIED BY '$(setting DbPassword)';

@@ -67,6 +67,17 @@ namespace BlackListsNET.Tests
         }
 
         [Fact]
+        public void TypedTextsThatAreNoRfcsAreNamedAndTheOthersAreVerifiedAndLogged()
+        {
+            var shown = Verify("BLAR", "1 0 0 0 0", "VER040404AB4\r\nNOE010101AAAXYZ12 GAMA8802145T1EMP120315QX4");
+
+            Assert.Equal(new[] { "No tienen la forma de un RFC y no se verifican: NOE010101AAAXYZ12, GAMA8802145T1EMP120315QX4.", "Proceso finalizado." }, messages);
+            Assert.Equal(new[] { "VER040404AB4|MANUAL|False" }, shown["gridControlResumen"]);
+            var last = new CLS_HistorialVerificacionArticulo69BAL("").GetLastHistorial(CLS_Enums_Info.ArticleType.Art69, CLS_Enums_Info.GeneralOrIndividual.Individual);
+            Assert.Equal(last.Fecha.ToString(), shown["date"].Single());
+        }
+
+        [Fact]
         public void AClearedBoxGivesTheMessageAndStoresNothing()
         {
             var shown = Verify("BLAR", "1 1 0 0 0", Typed, true);

@@ -110,6 +110,23 @@ namespace BlackListsNET.Tests
         }
 
         [Fact]
+        public void TheAutomaticMailGoesToEachRecipientSeparatedBySemicolons()
+        {
+            Sql("UPDATE BL_ConfiguracionGeneral SET CorreoDestinatarios = 'auditor@example.com;compras@example.com'");
+            string pickup = ((System.Net.Configuration.SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp")).SpecifiedPickupDirectory.PickupDirectoryLocation;
+            Directory.CreateDirectory(pickup);
+            var before = Directory.GetFiles(pickup, "*.eml");
+            Verify("BLAGBBIS", "1 2 0 1 0 0 3", "Ambos");
+
+            Assert.Equal(new[] { "Proceso finalizado." }, messages);
+            string mail = Directory.GetFiles(pickup, "*.eml").Except(before).Single();
+            string to = File.ReadAllLines(mail).First(l => l.StartsWith("To:"));
+            File.Delete(mail);
+            Assert.Contains("auditor@example.com", to);
+            Assert.Contains("compras@example.com", to);
+        }
+
+        [Fact]
         public void NoRfcsGivesTheMessageAndStoresNothing()
         {
             Sql("DELETE FROM eBook_IntegradorEmpresas");

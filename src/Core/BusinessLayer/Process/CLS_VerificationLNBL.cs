@@ -6,6 +6,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
@@ -107,10 +108,12 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
             try
             {
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWLOADING", MssgGral = "Verificando RFC", MssgDet = "Obteniendo los RFC a verificar..." });
-                DataTable rfcs = ObtenerRfcs(excel);
+                var noValidos = new List<string>();
+                DataTable rfcs = ObtenerRfcs(excel, noValidos);
+                string aviso = noValidos.Count == 0 ? "" : "No tienen la forma de un RFC y no se verifican: " + string.Join(", ", noValidos) + ".\r\n";
                 if (rfcs.Rows.Count == 0)
                 {
-                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = "No hay RFC para verificar en el origen seleccionado." });
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = aviso + "No hay RFC para verificar en el origen seleccionado." });
                     return;
                 }
                 List<string> lista = rfcs.Rows.Cast<DataRow>().Select(r => (string)r["RFC"]).Distinct().ToList();
@@ -144,6 +147,8 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                 if (AutoSend)
                     Correo(id, ArtType, new CLS_ConfiguracionLNBAL().GetGeneralConfigInfo()?.CorreoDestinatarios, "", sat, dof, not, resumen);
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "CONTROLDATEVERIFICATION", StrValue = fecha.ToString() });
+                if (aviso.Length > 0)
+                    Enviar(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = aviso.TrimEnd() });
                 Enviar(new CLS_BackgroundResponseInfo { StepCustom = "FINISHED" });
             }
             catch (Exception ex)
@@ -157,7 +162,8 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
         }
 
         // RFC, RAZONSOCIAL, ORIGEN of the chosen origin: the suppliers and/or clients catalogues, or the Excel file.
-        private DataTable ObtenerRfcs(string excel)
+        // Those that are not of the RFC form go to noValidos instead.
+        private DataTable ObtenerRfcs(string excel, List<string> noValidos)
         {
             var rfcs = new DataTable();
             rfcs.Columns.Add("RFC");
@@ -168,7 +174,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
             {
                 foreach (string rfc in (RFCs ?? "").ToUpper().Split(new[] { '\r', '\n', '\t', ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
                     rfcs.Rows.Add(rfc, "", "MANUAL");
-                return rfcs;
+                return SoloRfcs(rfcs, noValidos);
             }
             if (excel != null)
             {
@@ -179,7 +185,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                         if (rfc.Length > 0 && rfc != "RFC")
                             rfcs.Rows.Add(rfc, fila.Cell(2).GetString().Trim(), "EXCEL");
                     }
-                return rfcs;
+                return SoloRfcs(rfcs, noValidos);
             }
             var libros = new List<(string Libro, string Origen)>();
             if (OriginType == CLS_Enums_Info.OriginType.Proveedor || OriginType == CLS_Enums_Info.OriginType.Ambos)
@@ -193,6 +199,18 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process
                 if (id > 0)
                     foreach (DataRow empresa in integrador.GetEmpresas(id).Rows)
                         rfcs.Rows.Add(empresa["RFC"].ToString().Trim().ToUpper(), empresa["RazonSocial"], libro.Origen);
+            }
+            return SoloRfcs(rfcs, noValidos);
+        }
+
+        // 3 or 4 letters, 6 digits (the date) and 3 letters or digits (the homoclave).
+        private static DataTable SoloRfcs(DataTable rfcs, List<string> noValidos)
+        {
+            foreach (DataRow fila in rfcs.Select().Where(f => !Regex.IsMatch((string)f["RFC"], "^[A-ZÑ&]{3,4}[0-9]{6}[A-Z0-9]{3}$")))
+            {
+                if (!noValidos.Contains((string)fila["RFC"]))
+                    noValidos.Add((string)fila["RFC"]);
+                rfcs.Rows.Remove(fila);
             }
             return rfcs;
         }

@@ -91,7 +91,7 @@ namespace LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Reportes
                 string para = new CLS_ConfiguracionLNBAL().GetGeneralConfigInfo()?.CorreoDestinatarios;
                 if (string.IsNullOrWhiteSpace(para))
                     throw new Exception("No hay destinatarios de correo configurados.");
-                new CLS_CorreoBAL().Enviar(para.Replace(';', ','), null, titulo, "Se adjunta el " + titulo + ".", archivo);
+                new CLS_CorreoBAL().Enviar(para, null, titulo, "Se adjunta el " + titulo + ".", archivo);
             }
             if (borra == CLS_Enums_Info.DeleteFile.Si)
                 File.Delete(archivo);

@@ -178,9 +178,9 @@ namespace BlackListsNET.Tests
             string[] filters = new string[2];
             Run("1 1 0 0 0 0 3",
                 f => Tab(f, "xtraTabPageDOF") && Check(f, "gridControlDOF", Emp) && Click(f, "barButtonItemHistorialO"),
-                f => Open<OfficeHistoryForm>(h => { filters[0] = h.gridViewOficial.FindFilterText; h.Close(); }),
+                f => Open<OfficeHistoryForm>(h => { filters[0] = All(h).OfType<TextBox>().Single(t => t.Visible).Text; h.Close(); }),
                 f => Tab(f, "xtraTabPageNot") && Check(f, "gridControlNotificaciones", "TRM1803016K2") && Click(f, "barButtonItemHistorialO"),
-                f => Open<NotificationHistoryForm>(h => { filters[1] = h.gridViewOficial.FindFilterText; h.Close(); }));
+                f => Open<NotificationHistoryForm>(h => { filters[1] = All(h).OfType<TextBox>().Single(t => t.Visible).Text; h.Close(); }));
             Assert.Equal(new[] { "\"500-05-2024-10150\"", "\"500-72-00-03-2024-0412\"" }, filters);
         }
 

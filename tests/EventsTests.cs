@@ -86,6 +86,33 @@ namespace BlackListsNET.Tests
         }
 
         [Fact]
+        public void TheDashboardGridsFillTheMaximizedWindowAndShowEveryRfc()
+        {
+            const string Otro = "DIS1105194W8";
+            var catalogo = new CLS_IntegradorConfigBAL();
+            catalogo.SaveEmpresa(catalogo.GetId("eIntegradorProveedores"), null, Otro, "DISTRIBUIDORA");
+            Sql("INSERT INTO BL_Articulo69B (LISTA, RFC, RAZONSOCIAL, FECHASATPRESUNTO, FECHASATDEFINITIVO) VALUES ('69-B', '" + Otro + "', 'Y', '2022-01-10', '2022-06-01')");
+            Factura("O1", Otro, "2023-01-10", 50, "Vigente");
+            DataGridView rfcs = null;
+            Stages(() => Events() != null, () =>
+            {
+                // What maximizing does where a window manager is at hand.
+                Form<EventsForm>().Bounds = new System.Drawing.Rectangle(0, 0, 1200, 900);
+                rfcs = Control(Form<EventsForm>(), "RFCsGridControl").Controls.OfType<DataGridView>().Single();
+                return true;
+            }, () =>
+            {
+                if (rfcs.RowCount < 2)
+                    return false;
+                Control layout = Control(Form<EventsForm>(), "ResumenGeneralGridControl").Parent;
+                Assert.InRange(layout.Controls.Cast<Control>().Max(c => c.Right), layout.Width - 5, layout.Width);
+                Assert.InRange(layout.Controls.Cast<Control>().Max(c => c.Bottom), layout.Height - 5, layout.Height);
+                Assert.Equal(2, rfcs.DisplayedRowCount(false));
+                return true;
+            });
+        }
+
+        [Fact]
         public void InvoicesViewXmlPdfAndPreview()
         {
             string xml = null, preview = null;

@@ -79,7 +79,7 @@ namespace BlackListsNET.Tests
         }
 
         [Fact]
-        public void BlasAndBlatShowTheOficiosAndTheFindTextFiltersThem()
+        public void BlasAndBlatShowTheOficiosAndTheFindBoxFiltersThem()
         {
             var shown = new Dictionary<string, string[]>();
             foreach (string code in new[] { "BLAS", "BLAT" })
@@ -88,16 +88,16 @@ namespace BlackListsNET.Tests
                     var form = UiTest.Find<OficiosHistoryForm>();
                     if (form == null || !form.Visible) return false;
                     shown[code] = Rows(form.gridViewOficial, "OFICIO", "RFC");
+                    TextBox find = All(form).OfType<TextBox>().Single(t => t.Visible);
+                    find.Text = "500-05-2023-30211";
+                    shown[code + " find"] = Rows(form.gridViewOficial, "RFC");
                     return true;
                 });
             Assert.Equal(new[] { "500-72-00-03-2024-0588|DIS1105194W8", "500-72-00-03-2024-0412|CFS0907228R3", "500-72-00-03-2024-0412|TRM1803016K2" }, shown["BLAS"]);
             Assert.Equal(4, shown["BLAT"].Length);
             Assert.Equal("500-05-2024-10150|EMP120315QX4", shown["BLAT"][0]);
-
-            var office = new OfficeHistoryForm();
-            office.gridViewOficial.FindFilterText = "\"500-05-2023-30211\"";
-            Assert.Equal(new[] { "CFS0907228R3", "DIS1105194W8", "SEV150820AB9" }, Rows(office.gridViewOficial, "RFC"));
-            office.Dispose();
+            Assert.Equal(new[] { "CFS0907228R3", "DIS1105194W8", "SEV150820AB9" }, shown["BLAT find"]);
+            Assert.Empty(shown["BLAS find"]);
         }
 
         [Fact]

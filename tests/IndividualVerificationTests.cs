@@ -33,7 +33,7 @@ namespace BlackListsNET.Tests
             Assert.Equal(new[] { "Verificar Artículo 69-B Local Individual", "True|True" }, shown["open"]);
             Assert.Equal(new[] { "Proceso finalizado." }, messages);
             Assert.Equal(new[] { "EMP120315QX4|MANUAL|Definitivo" }, shown["gridControlIndividual"]);
-            Assert.Equal("Adjuntos", shown["adjuntos"].Single());
+            Assert.Equal(new[] { "Razón social", "Info SAT presunto", "Adjuntos" }, shown["headers"]);
             Assert.Equal(new[] { "EMP120315QX4|MANUAL|Definitivos|500-05-2024-10150" }, shown["gridControlDOF"]);
             Assert.Equal(new[] { "TRM1803016K2|MANUAL|Estrados|500-72-00-03-2024-0412" }, shown["gridControlNotificaciones"]);
             Assert.Equal(new[] { "EMP120315QX4|MANUAL|True|True|False", "TRM1803016K2|MANUAL|False|False|True", "XAXX010101000|MANUAL|False|False|False" },
@@ -154,7 +154,7 @@ namespace BlackListsNET.Tests
                         grid == "gridControlResumen" ? new[] { "RFC", "ORIGEN", "SAT", "DOF", "NOTIFICACIONES" } : new[] { "RFC", "ORIGEN", "TIPO", "OFICIO" });
                 shown["date"] = new[] { F<Control>(form, "labelControlDateVerificacion").Text };
                 shown["download"] = new[] { F<Control>(form, "LabelFechaDescargaSAT").Text };
-                shown["adjuntos"] = new[] { F<Control>(form, "gridControlIndividual").Controls.OfType<DataGridView>().Single().Columns["ADJUNTOS"]?.HeaderText };
+                shown["headers"] = new[] { "RAZONSOCIAL", "INFOSATPRESUNTO", "ADJUNTOS" }.Select(c => F<Control>(form, "gridControlIndividual").Controls.OfType<DataGridView>().Single().Columns[c]?.HeaderText).ToArray();
                 finished = true;
                 return after == null;
             });

@@ -49,6 +49,7 @@ namespace BlackListsNET.Tests
             Assert.Equal(Convert.ToDateTime(Sql("SELECT MAX(Fecha) FROM BL_BitacoraDescarga WHERE Lista = '69-B'")).ToString(), shown["open"][1]);
             Assert.Equal(new[] { "Proceso finalizado." }, messages);
             Assert.Equal(new[] { "EMP120315QX4|PROVEEDORES|Definitivo" }, shown["gridControlSAT"]);
+            Assert.Equal(new[] { "Razón social", "Info SAT presunto" }, shown["headers"]);
             Assert.Equal(new[] { "EMP120315QX4|PROVEEDORES|Definitivos|500-05-2024-10150" }, shown["gridControlDOF"]);
             Assert.Equal(new[] { "TRM1803016K2|PROVEEDORES|Estrados|500-72-00-03-2024-0412" }, shown["gridControlNotificaciones"]);
             Assert.Equal(new[] { "EMP120315QX4|PROVEEDORES|True|True|False", "GAMA8802145T1|CLIENTES|False|False|False", "TRM1803016K2|PROVEEDORES|False|False|True" },
@@ -228,6 +229,7 @@ namespace BlackListsNET.Tests
                 foreach (string grid in new[] { "gridControlSAT", "gridControlDOF", "gridControlNotificaciones", "gridControlResumen" })
                     shown[grid] = Rows(F<Control>(form, grid).Controls.OfType<DataGridView>().Single(),
                         grid == "gridControlResumen" ? new[] { "RFC", "ORIGEN", "SAT", "DOF", "NOTIFICACIONES" } : new[] { "RFC", "ORIGEN", "TIPO", "OFICIO" });
+                shown["headers"] = new[] { "RAZONSOCIAL", "INFOSATPRESUNTO" }.Select(c => F<Control>(form, "gridControlSAT").Controls.OfType<DataGridView>().Single().Columns[c]?.HeaderText).ToArray();
                 return after == null;
             });
             return shown;

@@ -94,13 +94,17 @@ namespace DevExpress.XtraGrid
                 BackgroundColor = SystemColors.Window
             };
             CaptionLabel = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, Visible = false };
+            FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
             Controls.Add(Grid);
+            Controls.Add(FindBox);
             Controls.Add(CaptionLabel);
             Grid.MouseDoubleClick += (s, e) => OnDoubleClick(new DXMouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta));
         }
 
         internal DataGridView Grid { get; }
         internal Label CaptionLabel { get; }
+        // The find panel (OptionsFind.AlwaysVisible): its text is the view's FindFilterText.
+        internal TextBox FindBox { get; }
 
         public object DataSource
         {
@@ -549,6 +553,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 findFilterText = value ?? "";
+                if (GridControl != null && GridControl.FindBox.Text != findFilterText)
+                    GridControl.FindBox.Text = findFilterText;
                 ApplyFilter();
             }
         }
@@ -678,8 +684,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool wasInitializing = initializing;
             initializing = true;
             Columns.Clear();
+            DataColumnCollection columns = (rows as DataView)?.Table.Columns;
             foreach (PropertyDescriptor property in ItemProperties())
-                Columns.Add(new GridColumn { FieldName = property.Name, Caption = property.DisplayName, Visible = true });
+                Columns.Add(new GridColumn { FieldName = property.Name, Caption = columns != null && columns.Contains(property.Name) ? columns[property.Name].Caption : property.DisplayName, Visible = true });
             initializing = wasInitializing;
             LayoutColumns();
         }
@@ -725,6 +732,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             grid = g;
             GridControl.CaptionLabel.Text = viewCaption;
+            GridControl.FindBox.Text = findFilterText;
+            GridControl.FindBox.TextChanged += (s, e) => FindFilterText = GridControl.FindBox.Text;
+            g.KeyDown += (s, e) =>
+            {
+                if (e.Control && e.KeyCode == Keys.F && GridControl.FindBox.Visible)
+                    GridControl.FindBox.Focus();
+            };
             g.CellFormatting += OnCellFormatting;
             g.CellPainting += OnCellPainting;
             g.CurrentCellChanged += (s, e) =>
@@ -807,6 +821,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (grid == null || initializing)
                 return;
             GridControl.CaptionLabel.Visible = OptionsView.ShowViewCaption;
+            GridControl.FindBox.Visible = OptionsFind.AlwaysVisible;
             grid.ReadOnly = !OptionsBehavior.Editable;
             grid.Columns.Clear();
             foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.Order))

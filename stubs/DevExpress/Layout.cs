@@ -1,4 +1,6 @@
-// Stand-in for the DevExpress XtraLayout (not served by any registry): a Panel that keeps its controls where the designer put them; items are plain components.
+// Stand-in for the DevExpress XtraLayout (not served by any registry): a Panel whose controls keep their place in the design
+// as it grows and shrinks; items are plain components.
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -153,6 +155,9 @@ namespace DevExpress.XtraLayout
 
     public class LayoutControl : Panel, ISupportInitialize, IStyleController
     {
+        private Size design;
+        private readonly Dictionary<Control, Rectangle> places = new Dictionary<Control, Rectangle>();
+
         public LayoutControlGroup Root { get; set; } = new LayoutControlGroup();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
 
@@ -160,8 +165,29 @@ namespace DevExpress.XtraLayout
         {
         }
 
+        // The designer's size and the controls' places in it.
         public void EndInit()
         {
+            design = Size;
+            foreach (Control control in Controls)
+                places[control] = control.Bounds;
+            PlaceControls();
+        }
+
+        protected override void OnResize(System.EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceControls();
+        }
+
+        // Each control keeps its share of the width and height of the design.
+        private void PlaceControls()
+        {
+            if (design.Width <= 0 || design.Height <= 0)
+                return;
+            foreach (KeyValuePair<Control, Rectangle> place in places)
+                place.Key.SetBounds(place.Value.X * Width / design.Width, place.Value.Y * Height / design.Height,
+                    place.Value.Width * Width / design.Width, place.Value.Height * Height / design.Height);
         }
     }
 }

@@ -171,7 +171,6 @@ namespace DevExpress.XtraLayout
             design = Size;
             foreach (Control control in Controls)
                 places[control] = control.Bounds;
-            PlaceControls();
         }
 
         protected override void OnResize(System.EventArgs e)

@@ -173,6 +173,7 @@ namespace BlackListsNET.Forms
 				// offered.
 				MessageBox.Show("No se encuentra el Book de configuraciones, favor de ejecutar el CHK BlackLists.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
+			generalConfigForm.Dispose();
 		}
 
 		private void ExcecuteOption(string Option)

@@ -199,9 +199,11 @@ namespace BlackListsNET.Forms
                     //Se obtiene el tipo de origen de los RFC
                     Origin = frmOrigen.Origin;
                     SeeRFCIncidents = frmOrigen.SeeRFCIncidents;
+                    frmOrigen.Dispose();
                     return true;
                 }
             }
+            frmOrigen.Dispose();
             return false;
         }
         /// <summary>
@@ -638,6 +640,7 @@ namespace BlackListsNET.Forms
             {
                 frm.ShowDialog();
             }
+            frm.Dispose();
 
             CLS_EstatusInvestigacionBAL estatusBAL = new CLS_EstatusInvestigacionBAL();
             this._dtEstatus = estatusBAL.ListaEstatusInvestigacion();
@@ -912,23 +915,24 @@ namespace BlackListsNET.Forms
                             {
                                 if (gc.FieldName == "RFC")
                                 {
-                                    // Each LOADFORMAT call adds one more total and one more group
-                                    // summary to RFC. Nothing here removes the earlier ones.
+                                    // Each LOADFORMAT call replaces the total and the group
+                                    // summary of RFC.
                                     DevExpress.XtraGrid.GridColumnSummaryItem GridColumnSummaryItem1;
                                     GridColumnSummaryItem1 = new DevExpress.XtraGrid.GridColumnSummaryItem();
                                     GridColumnSummaryItem1.FieldName = "RFC";
                                     GridColumnSummaryItem1.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                    // Count summaries use the "#.#" format. For example, 25 rows
-                                    // show as "Total: 25", but a count of 0 shows as "Total: "
-                                    // with no digit.
-                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0:#.#}";
+                                    // For example, 25 rows show as "Total: 25" and no rows as
+                                    // "Total: 0".
+                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0}";
                                     //Sumar el total
+                                    this.gridViewSAT.Columns["RFC"].Summary.Clear();
                                     this.gridViewSAT.Columns["RFC"].Summary.Add(GridColumnSummaryItem1);
 
                                     DevExpress.XtraGrid.GridGroupSummaryItem SGR1 = new DevExpress.XtraGrid.GridGroupSummaryItem();
                                     SGR1.FieldName = "RFC";
                                     SGR1.SummaryType = DevExpress.Data.SummaryItemType.Count;
                                     SGR1.DisplayFormat = "Total = {0:#.#}";
+                                    this.gridViewSAT.GroupSummary.Clear();
                                     this.gridViewSAT.GroupSummary.Add(SGR1);
                                     break;
                                 }
@@ -949,6 +953,7 @@ namespace BlackListsNET.Forms
                             frm.ReportSource = (DataSet)e.Obj;
                             frm.RPTPath = e.StrValue;
                             frm.ShowDialog();
+                            frm.Dispose();
                             break;
                         }
                     case "BUTTONTEMP":
@@ -1013,14 +1018,16 @@ namespace BlackListsNET.Forms
                                     GridColumnSummaryItem1 = new DevExpress.XtraGrid.GridColumnSummaryItem();
                                     GridColumnSummaryItem1.FieldName = "RFC";
                                     GridColumnSummaryItem1.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0:#.#}";
+                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0}";
                                     //Sumar el total
+                                    this.gridViewDOF.Columns["RFC"].Summary.Clear();
                                     this.gridViewDOF.Columns["RFC"].Summary.Add(GridColumnSummaryItem1);
 
                                     DevExpress.XtraGrid.GridGroupSummaryItem SGR1 = new DevExpress.XtraGrid.GridGroupSummaryItem();
                                     SGR1.FieldName = "RFC";
                                     SGR1.SummaryType = DevExpress.Data.SummaryItemType.Count;
                                     SGR1.DisplayFormat = "Total = {0:#.#}";
+                                    this.gridViewDOF.GroupSummary.Clear();
                                     this.gridViewDOF.GroupSummary.Add(SGR1);
                                 }
                             }
@@ -1055,14 +1062,16 @@ namespace BlackListsNET.Forms
                                     GridColumnSummaryItem1 = new DevExpress.XtraGrid.GridColumnSummaryItem();
                                     GridColumnSummaryItem1.FieldName = "RFC";
                                     GridColumnSummaryItem1.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0:#.#}";
+                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0}";
                                     //Sumar el total
+                                    this.gridViewNotificaciones.Columns["RFC"].Summary.Clear();
                                     this.gridViewNotificaciones.Columns["RFC"].Summary.Add(GridColumnSummaryItem1);
 
                                     DevExpress.XtraGrid.GridGroupSummaryItem SGR1 = new DevExpress.XtraGrid.GridGroupSummaryItem();
                                     SGR1.FieldName = "RFC";
                                     SGR1.SummaryType = DevExpress.Data.SummaryItemType.Count;
                                     SGR1.DisplayFormat = "Total = {0:#.#}";
+                                    this.gridViewNotificaciones.GroupSummary.Clear();
                                     this.gridViewNotificaciones.GroupSummary.Add(SGR1);
                                 }
                             }
@@ -1146,7 +1155,7 @@ namespace BlackListsNET.Forms
                                     GridColumnSummaryItem1 = new DevExpress.XtraGrid.GridColumnSummaryItem();
                                     GridColumnSummaryItem1.FieldName = "RFC";
                                     GridColumnSummaryItem1.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0:#.#}";
+                                    GridColumnSummaryItem1.DisplayFormat = "Total: {0}";
                                     //Sumar el total   
                                     this.gridViewResumen.Columns["RFC"].Summary.Add(GridColumnSummaryItem1);
                                     // The Inicio flag lets the group summary be added only once
@@ -1298,9 +1307,8 @@ namespace BlackListsNET.Forms
 
         }
         /// <summary>
-        /// Sends the visible, filtered rows of each grid by mail. The copies replace DtDOF, DtNot
-        /// and DtResumen, so after sending, those fields hold detached snapshots and are no longer
-        /// bound to their grids.
+        /// Sends the visible, filtered rows of each grid by mail. The copies go into local tables,
+        /// so DtDOF, DtNot and DtResumen stay bound to their grids.
         /// </summary>
         private void bbEnviarMail_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -1317,16 +1325,16 @@ namespace BlackListsNET.Forms
                     bEnableEvents = false;
                     EnumEnvio = CLS_Enums_Info.GeneralOrIndividual.General;
                     DataTable dT;
-                    // The SAT rows go into a local table, while the other three overwrite the form
-                    // fields. Any of them is null when its grid shows no rows.
+                    // The rows of each grid go into local tables. Any of them is null when its grid
+                    // shows no rows.
                     var rowwsSAT = GetFilteredData<DataRowView>((ColumnView)this.gridControlSAT.MainView);
                     dT = ConvertListToDataTable(rowwsSAT.ToList());
                     var rowwsDOF = GetFilteredData<DataRowView>((ColumnView)this.gridControlDOF.MainView);
-                    this.DtDOF = ConvertListToDataTable(rowwsDOF.ToList());
+                    DataTable DtDOFEnvio = ConvertListToDataTable(rowwsDOF.ToList());
                     var rowwsNOT = GetFilteredData<DataRowView>((ColumnView)this.gridControlNotificaciones.MainView);
-                    this.DtNot = ConvertListToDataTable(rowwsNOT.ToList());
+                    DataTable DtNotEnvio = ConvertListToDataTable(rowwsNOT.ToList());
                     var rowwsResumen = GetFilteredData<DataRowView>((ColumnView)this.gridControlResumen.MainView);
-                    this.DtResumen = ConvertListToDataTable(rowwsResumen.ToList());
+                    DataTable DtResumenEnvio = ConvertListToDataTable(rowwsResumen.ToList());
                     int BitacoraId = GetLastBitacora(EnumEnvio);
                     // A zero id from the stored history means no verification was ever recorded
                     // for this article and style, so there is nothing to send.
@@ -1348,6 +1356,7 @@ namespace BlackListsNET.Forms
                         frmEmail.ShowDialog();
                         string correopara = frmEmail.textEditEmailPara.Text;
                         string correocc = frmEmail.textEditEmailCC.Text;
+                        frmEmail.Dispose();
 
                         // The Cancelacion check runs before the address check, so cancelling never
                         // shows the missing-address message.
@@ -1367,7 +1376,7 @@ namespace BlackListsNET.Forms
                         // afterwards, so a run started later still follows the AutoMail setting.
                         bool AS = VerificationBAL.AutoSend;
                         VerificationBAL.AutoSend = false;
-                        VerificationBAL.SendResult(BitacoraId, CurrentArticle, dT, correopara, correocc, DtDOF, DtNot, DtResumen);
+                        VerificationBAL.SendResult(BitacoraId, CurrentArticle, dT, correopara, correocc, DtDOFEnvio, DtNotEnvio, DtResumenEnvio);
                         VerificationBAL.AutoSend = AS;
                     }
                     else
@@ -1398,12 +1407,12 @@ namespace BlackListsNET.Forms
                 }
                 if (xtraTabControl.SelectedTabPage == xtraTabPageDOF)
                 {
-                    if (TempGridCheckMarkSelectionDOFGeneral.SelectedCount > 0) { VerificationBAL.AcuseVerificacion(DtDOF, CurrentArticle, TempGridCheckMarkSelectionDOFGeneral, LabelFechaDescargaSAT.Text); }
+                    if (TempGridCheckMarkSelectionDOFGeneral.SelectedCount > 0) { VerificationBAL.AcuseVerificacion(DtDOF, CurrentArticle, TempGridCheckMarkSelectionDOFGeneral, labelControlDateDescargaDOF.Text); }
                     else { MessageBox.Show("No se ha seleccionado RFCs", "Información", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 }
                 if (xtraTabControl.SelectedTabPage == xtraTabPageNot)
                 {
-                    if (TempGridCheckMarkSelectionNOTGeneral.SelectedCount > 0) { VerificationBAL.AcuseVerificacion(DtNot, CurrentArticle, TempGridCheckMarkSelectionNOTGeneral, LabelFechaDescargaSAT.Text); }
+                    if (TempGridCheckMarkSelectionNOTGeneral.SelectedCount > 0) { VerificationBAL.AcuseVerificacion(DtNot, CurrentArticle, TempGridCheckMarkSelectionNOTGeneral, labelControlDateDescargaNOT.Text); }
                     else { MessageBox.Show("No se ha seleccionado RFCs", "Información", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 }
                 if (xtraTabControl.SelectedTabPage == xtraTabPageResumen)
@@ -1756,6 +1765,7 @@ namespace BlackListsNET.Forms
                 frm.Origen = Origen;
                 frm.Articulo = Articulo;
                 frm.ShowDialog();
+                frm.Dispose();
 
             }
             catch (Exception ex)
@@ -1787,6 +1797,7 @@ namespace BlackListsNET.Forms
                             OfficeHistoryForm frm = new OfficeHistoryForm();
                             frm.gridViewOficial.FindFilterText = "\"" + ((DataRowView)(TempGridCheckMarkSelectionDOFGeneral.GetSelectedRow(0))).Row["OFICIO"].ToString() + "\"";
                             frm.ShowDialog();
+                            frm.Dispose();
                         }
                         else
                         {
@@ -1800,6 +1811,7 @@ namespace BlackListsNET.Forms
                             NotificationHistoryForm frm = new NotificationHistoryForm();
                             frm.gridViewOficial.FindFilterText = "\"" + ((DataRowView)(TempGridCheckMarkSelectionNOTGeneral.GetSelectedRow(0))).Row["OFICIO"].ToString() + "\"";
                             frm.ShowDialog();
+                            frm.Dispose();
                         }
                         else
                         {

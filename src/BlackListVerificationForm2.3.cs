@@ -220,9 +220,8 @@ namespace BlackListsNET.Forms
                                 }
                             }
                         }
-                        // Every time this step runs it adds another total and another group total
-                        // for RFC. The break stops at the first RFC column but does not prevent
-                        // the same items being added again on a later run.
+                        // Every time this step runs it replaces the total and the group total for
+                        // RFC. The break stops at the first RFC column.
                         foreach (GridColumn mcolResumenSat in gridViewIndividual.Columns)
                         {
                             if (mcolResumenSat.FieldName == "RFC")
@@ -230,14 +229,15 @@ namespace BlackListsNET.Forms
                                 GridColumnSummaryItem item = new GridColumnSummaryItem();
                                 item.FieldName = "RFC";
                                 item.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                // With the "#.#" format a count of 12 shows as "12" and a count of
-                                // 0 shows as an empty number.
-                                item.DisplayFormat = "Total: {0:#.#}";
+                                // A count of 12 shows as "12" and a count of 0 as "0".
+                                item.DisplayFormat = "Total: {0}";
+                                gridViewIndividual.Columns["RFC"].Summary.Clear();
                                 gridViewIndividual.Columns["RFC"].Summary.Add(item);
                                 GridGroupSummaryItem itemGroup = new GridGroupSummaryItem();
                                 itemGroup.FieldName = "RFC";
                                 itemGroup.SummaryType = DevExpress.Data.SummaryItemType.Count;
                                 itemGroup.DisplayFormat = "Total = {0:#.#}";
+                                gridViewIndividual.GroupSummary.Clear();
                                 gridViewIndividual.GroupSummary.Add(itemGroup);
                                 break;
                             }
@@ -253,11 +253,12 @@ namespace BlackListsNET.Forms
                     // on until the user closes it. Obj has to be a DataSet, or the cast throws and
                     // the error box is shown.
                     case "LOADREPORTRPT":
-                        new ReportViewerForm
+                        using (ReportViewerForm frm = new ReportViewerForm
                         {
                             ReportSource = (DataSet)e.Obj,
                             RPTPath = e.StrValue
-                        }.ShowDialog();
+                        })
+                            frm.ShowDialog();
                         break;
 
                     case "BUTTONTEMP":
@@ -290,8 +291,8 @@ namespace BlackListsNET.Forms
                         break;
 
 
-                    // Unlike LOADFORMAT, the RFC totals here are added inside the loop with no
-                    // break. Each run of this step adds one more total for every column named RFC.
+                    // Unlike LOADFORMAT, the RFC totals here are set inside the loop with no
+                    // break. Each run of this step replaces the totals of the column named RFC.
                     case "LOADFORMATDOF":
                         gridViewDOF.ClearGrouping();
                         foreach (GridColumn mcolResumenOrigenDOF in gridViewDOF.Columns)
@@ -318,12 +319,14 @@ namespace BlackListsNET.Forms
                                 GridColumnSummaryItem item = new GridColumnSummaryItem();
                                 item.FieldName = "RFC";
                                 item.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                item.DisplayFormat = "Total: {0:#.#}";
+                                item.DisplayFormat = "Total: {0}";
+                                gridViewDOF.Columns["RFC"].Summary.Clear();
                                 gridViewDOF.Columns["RFC"].Summary.Add(item);
                                 GridGroupSummaryItem itemGroup = new GridGroupSummaryItem();
                                 itemGroup.FieldName = "RFC";
                                 itemGroup.SummaryType = DevExpress.Data.SummaryItemType.Count;
                                 itemGroup.DisplayFormat = "Total = {0:#.#}";
+                                gridViewDOF.GroupSummary.Clear();
                                 gridViewDOF.GroupSummary.Add(itemGroup);
                             }
                         }
@@ -355,12 +358,14 @@ namespace BlackListsNET.Forms
                                 GridColumnSummaryItem item = new GridColumnSummaryItem();
                                 item.FieldName = "RFC";
                                 item.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                item.DisplayFormat = "Total: {0:#.#}";
+                                item.DisplayFormat = "Total: {0}";
+                                gridViewNotificaciones.Columns["RFC"].Summary.Clear();
                                 gridViewNotificaciones.Columns["RFC"].Summary.Add(item);
                                 GridGroupSummaryItem itemGroup = new GridGroupSummaryItem();
                                 itemGroup.FieldName = "RFC";
                                 itemGroup.SummaryType = DevExpress.Data.SummaryItemType.Count;
                                 itemGroup.DisplayFormat = "Total = {0:#.#}";
+                                gridViewNotificaciones.GroupSummary.Clear();
                                 gridViewNotificaciones.GroupSummary.Add(itemGroup);
                             }
                         }
@@ -431,7 +436,7 @@ namespace BlackListsNET.Forms
                                 GridColumnSummaryItem item = new GridColumnSummaryItem();
                                 item.FieldName = "RFC";
                                 item.SummaryType = DevExpress.Data.SummaryItemType.Count;
-                                item.DisplayFormat = "Total: {0:#.#}";
+                                item.DisplayFormat = "Total: {0}";
                                 gridViewResumen.Columns["RFC"].Summary.Add(item);
                                 // The flag Inicio makes sure the group total is added only once
                                 // over the life of the form. The column total has no such check
@@ -586,15 +591,15 @@ namespace BlackListsNET.Forms
 
                     GeneralOrIndividual = CLS_Enums_Info.GeneralOrIndividual.Individual;
                     // Only the rows that pass each grid's active filter are sent, so what is
-                    // mailed matches what the user sees. DtDOF, DtNot and DtResumen are replaced
-                    // by these filtered copies and keep them after the send.
+                    // mailed matches what the user sees. The filtered copies go into local
+                    // tables, so DtDOF, DtNot and DtResumen stay bound to their grids.
                     DTWithDataGrid = ConvertListToDataTable(GetFilteredData<DataRowView>(gridControlIndividual.MainView as ColumnView).ToList()); ;
                     List<DataRowView> DTDOF = (GetFilteredData<DataRowView>(gridControlDOF.MainView as ColumnView)).ToList();
-                    DtDOF = ConvertListToDataTable(DTDOF);
+                    DataTable DtDOFEnvio = ConvertListToDataTable(DTDOF);
                     List<DataRowView> DTNot = (GetFilteredData<DataRowView>(gridControlNotificaciones.MainView as ColumnView)).ToList();
-                    DtNot = ConvertListToDataTable(DTNot);
+                    DataTable DtNotEnvio = ConvertListToDataTable(DTNot);
                     List<DataRowView> DTResumen = (GetFilteredData<DataRowView>(gridControlResumen.MainView as ColumnView)).ToList();
-                    DtResumen = ConvertListToDataTable(DTResumen);
+                    DataTable DtResumenEnvio = ConvertListToDataTable(DTResumen);
                     // A result of 0 means there is no bitácora to attach to the mail, so nothing
                     // is sent. A bitácora id that came from the running process, IdBitacora above
                     // 0, takes the place of the last one found.
@@ -619,6 +624,7 @@ namespace BlackListsNET.Forms
                         ff.ShowDialog();
                         string EmailTo = ff.textEditEmailPara.Text;
                         string EmailCC = ff.textEditEmailCC.Text;
+                        ff.Dispose();
                         if (ff.Cancelacion)
                         {
                             MessageBox.Show("Envio cancelado", "Envío de Correo", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -637,7 +643,7 @@ namespace BlackListsNET.Forms
                         // and bEnableEvents stays false.
                         bool value = VerificationBAL.AutoSend;
                         VerificationBAL.AutoSend = false;
-                        VerificationBAL.SendResult(idbit, CurrentArticle, DTWithDataGrid, EmailTo, EmailCC, DtDOF, DtNot, DtResumen);
+                        VerificationBAL.SendResult(idbit, CurrentArticle, DTWithDataGrid, EmailTo, EmailCC, DtDOFEnvio, DtNotEnvio, DtResumenEnvio);
                         VerificationBAL.AutoSend = value;
                     }
                     else

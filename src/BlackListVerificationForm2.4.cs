@@ -56,8 +56,8 @@ namespace BlackListsNET.Forms
                 {
                     if (TempGridCheckMarkSelectionIndividual.SelectedCount > 0)
                     {
-                        // Each tab acknowledges against its own table and selection. The date
-                        // always comes from LabelFechaDescargaSAT.
+                        // Each tab acknowledges against its own table, selection and download
+                        // date.
                         VerificationBAL.AcuseVerificacion(DTIndividual, CurrentArticle, TempGridCheckMarkSelectionIndividual, LabelFechaDescargaSAT.Text);
 
                     }
@@ -71,7 +71,7 @@ namespace BlackListsNET.Forms
                 {
                     if (TempGridCheckMarkSelectionDOFIndividual.SelectedCount > 0)
                     {
-                        VerificationBAL.AcuseVerificacion(DtDOF, CurrentArticle, TempGridCheckMarkSelectionDOFIndividual, LabelFechaDescargaSAT.Text);
+                        VerificationBAL.AcuseVerificacion(DtDOF, CurrentArticle, TempGridCheckMarkSelectionDOFIndividual, labelControlDateDescargaDOF.Text);
 
                     }
                     else
@@ -83,7 +83,7 @@ namespace BlackListsNET.Forms
                 {
                     if (TempGridCheckMarkSelectionNOTIndividual.SelectedCount > 0)
                     {
-                        VerificationBAL.AcuseVerificacion(DtNot, CurrentArticle, TempGridCheckMarkSelectionNOTIndividual, LabelFechaDescargaSAT.Text);
+                        VerificationBAL.AcuseVerificacion(DtNot, CurrentArticle, TempGridCheckMarkSelectionNOTIndividual, labelControlDateDescargaNOT.Text);
 
                     }
                     else

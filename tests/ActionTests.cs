@@ -50,15 +50,7 @@ namespace BlackListsNET.Tests
         {
             Run("1 1 0 0 0 0 3",
                 f => Click(f, "bbEnviarMail"),
-                f =>
-                {
-                    var to = UiTest.Find<EmailRecipientsForm>();
-                    if (to == null || !to.Visible) return false;
-                    to.textEditEmailPara.Text = "compras@empresa.mx";
-                    to.textEditEmailCC.Text = "auditoria@empresa.mx";
-                    UiTest.Click(to, "Aceptar");
-                    return true;
-                },
+                f => Recipients("compras@empresa.mx", "auditoria@empresa.mx"),
                 f => messages.Contains("Correo enviado a compras@empresa.mx."));
             var mail = Mail();
             Assert.Equal(new[] { "¿Desea enviar el correo electrónico al administrador?", "Correo enviado a compras@empresa.mx." }, messages);
@@ -72,25 +64,43 @@ namespace BlackListsNET.Tests
         }
 
         [Fact]
+        public void AfterMailingAnArticle69RunWithNoDofOrNotificationsVerificarRunsAgain()
+        {
+            Run("1 0 0 0 0 0 3",
+                f => Click(f, "bbEnviarMail"),
+                f => Recipients("compras@empresa.mx", ""),
+                f => messages.Contains("Correo enviado a compras@empresa.mx.") && Click(f, "barButtonItemVerificar"),
+                f => Open<OriginSelectionForm>(d => { d.comboBoxEditOrigen.SelectedItem = "Ambos"; UiTest.Click(d, "Aceptar"); }),
+                f => messages.Contains("Proceso finalizado."));
+            Assert.Equal(new[] { "SAT:3", "Resumen:3" }, Mail().Sheets);
+        }
+
+        [Fact]
         public void AcuseShowsTheCheckedRfcsOrAsksForThem()
         {
-            Dictionary<string, string[]> receipt = null;
+            Dictionary<string, string[]> receipt = null, dofReceipt = null;
             string download = null;
+            Func<Dictionary<string, string[]>> read = () =>
+            {
+                var viewer = UiTest.Find<ReportViewerForm>();
+                if (viewer == null || !viewer.Visible) return null;
+                var shown = viewer.Controls.OfType<DataGridView>().ToDictionary(g => g.Name, g => g.Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => Convert.ToString(c.Value)))).ToArray());
+                viewer.Close();
+                return shown;
+            };
+            // The DOF list was downloaded at another time than the 69-B list.
+            var dofDownload = new DateTime(2024, 5, 6, 7, 8, 9);
+            Sql("UPDATE BL_BitacoraDescarga SET Fecha = @fecha WHERE Lista = 'DOF'", new MySqlParameter("@fecha", dofDownload));
             Run("1 1 0 0 0 0 3",
                 f => Tab(f, "xtraTabPageSAT") && Click(f, "barButtonItemAcuse"),
                 f => messages.Contains("No se ha seleccionado RFCs") && Check(f, "gridControlSAT", Emp) && Click(f, "barButtonItemAcuse"),
-                f =>
-                {
-                    var viewer = UiTest.Find<ReportViewerForm>();
-                    if (viewer == null || !viewer.Visible) return false;
-                    download = F<Control>(f, "LabelFechaDescargaSAT").Text;
-                    receipt = viewer.Controls.OfType<DataGridView>().ToDictionary(g => g.Name, g => g.Rows.Cast<DataGridViewRow>()
-                        .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => Convert.ToString(c.Value)))).ToArray());
-                    viewer.Close();
-                    return true;
-                });
+                f => (download = F<Control>(f, "LabelFechaDescargaSAT").Text) != null && (receipt = read()) != null,
+                f => Tab(f, "xtraTabPageDOF") && Check(f, "gridControlDOF", Emp) && Click(f, "barButtonItemAcuse"),
+                f => (dofReceipt = read()) != null);
             Assert.StartsWith("Artículo 69-B|" + download + "|auditor|" + DateTime.Now.ToString("d"), receipt["Acuse"].Single());
             Assert.Equal(new[] { Emp + "|EMPRESA FICTICIA UNO, S.A. DE C.V.|PROVEEDORES|Definitivo" }, receipt["RFC"]);
+            Assert.StartsWith("Artículo 69-B|" + dofDownload + "|auditor|", dofReceipt["Acuse"].Single());
         }
 
         [Fact]
@@ -289,6 +299,17 @@ namespace BlackListsNET.Tests
                 return false;
             All(files).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             UiTest.Click(All(files).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open"));
+            return true;
+        }
+
+        // Fills the recipients of the mail dialog and accepts it.
+        private static bool Recipients(string to, string cc)
+        {
+            var form = UiTest.Find<EmailRecipientsForm>();
+            if (form == null || !form.Visible) return false;
+            form.textEditEmailPara.Text = to;
+            form.textEditEmailCC.Text = cc;
+            UiTest.Click(form, "Aceptar");
             return true;
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BlackListsNET.Classes;
 using BlackListsNET.Forms;
@@ -69,7 +70,10 @@ namespace BlackListsNET.Tests
                 while ((read = server.Read(buffer, 0, buffer.Length)) > 0) received.Append(Encoding.ASCII.GetString(buffer, 0, read));
                 Assert.True(process.WaitForExit(60000));
                 string messages = received.ToString();
-                Assert.StartsWith("[PROGRESS]0[PROGRESS]100", messages);
+                // 0 first, then only rising values: 100 comes once the check has ended.
+                var progress = Regex.Matches(messages, @"\[PROGRESS\](\d+)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
+                Assert.Equal(0, progress[0]);
+                Assert.Equal(progress.OrderBy(p => p), progress);
                 Assert.EndsWith("[PROGRESS]100", messages);
                 Assert.DoesNotContain("[ERROR]", messages);
             }

@@ -214,14 +214,14 @@ namespace BlackListsNET.Classes
                 case "VERPDFAUD":
                     if (this.m_ParameterList != null)
                     {
-                        if (this.m_ParameterList.Count > 0)
+                        if (this.m_ParameterList.Count > 1)
                             PerformVerPDF(this.m_ParameterList[0].ToString(), CLS_Enums_Info.InvoicesModule.CxP, this.m_ParameterList[1].ToString());
                     }
                     break;
                 case "VERPDFGDA" :
                     if (this.m_ParameterList != null)
                     {
-                        if (this.m_ParameterList.Count > 0)
+                        if (this.m_ParameterList.Count > 1)
                             PerformVerPDF(this.m_ParameterList[0].ToString(), CLS_Enums_Info.InvoicesModule.Cat_Clientes, this.m_ParameterList[1].ToString());
                     }
                     break;
@@ -230,14 +230,14 @@ namespace BlackListsNET.Classes
                 case "DESCPDFAUD":
                     if (this.m_ParameterList != null)
                     {
-                        if (this.m_ParameterList.Count > 0)
+                        if (this.m_ParameterList.Count > 1)
                             PerformDescargarPDF(this.m_ParameterList[0].ToString(), CLS_Enums_Info.InvoicesModule.CxP, this.m_ParameterList[1].ToString());
                     }
                     break;
                 case "DESCPDFGDA":
                     if (this.m_ParameterList != null)
                     {
-                        if (this.m_ParameterList.Count > 0)
+                        if (this.m_ParameterList.Count > 1)
                             PerformDescargarPDF(this.m_ParameterList[0].ToString(), CLS_Enums_Info.InvoicesModule.Cat_Clientes, this.m_ParameterList[1].ToString());
                     }
                     break;
@@ -403,6 +403,7 @@ namespace BlackListsNET.Classes
         {
             // Modal. Each option blocks until its form closes.
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -637,6 +638,7 @@ namespace BlackListsNET.Classes
                     {
                        Ruta = Path.GetDirectoryName(saveFileDialog1.FileName);
                     }
+                    saveFileDialog1.Dispose();
 
                     // A cancelled dialog leaves Ruta empty, so nothing is downloaded and no
                     // message is shown.
@@ -693,6 +695,7 @@ namespace BlackListsNET.Classes
                     {
                         Ruta = Path.GetDirectoryName(saveFileDialog1.FileName);
                     }
+                    saveFileDialog1.Dispose();
 
                     // The same first-element rule maps Origen to GDA or AUD for the download.
                     if (!string.IsNullOrEmpty(Ruta))
@@ -926,9 +929,9 @@ namespace BlackListsNET.Classes
                 if (!SqlHelper.VerifyDatabaseConnection(LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString))
                 {
                     MessageBox.Show(String.Format("No fue posible contectarse al proyecto especificado: {0}", idProject));
-                    // A failed connection test also ends the process with exit code 0 and shows
-                    // only a message box.
-                    System.Environment.Exit(0);
+                    // A failed connection test ends the process with exit code 1 and shows only a
+                    // message box.
+                    System.Environment.Exit(1);
                 }
             }
         }
@@ -1230,12 +1233,12 @@ namespace BlackListsNET.Classes
                 CHKBlackListsNET ObjCHKBlackListsNET = new CHKBlackListsNET();
                 // Connect() with no timeout blocks until the pipe server is listening.
                 ClientStream.Connect();
-                // 0 and 100 are both sent before the check itself runs. From then on, only handler
-                // events report real progress.
+                // 0 is sent before the check itself runs and 100 once it has ended. In between,
+                // handler events report real progress.
                 ProgressPercent(0);
                 ObjCHKBlackListsNET.ProgressPercent += new LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.CLS_AssemblyStructure.ProgressPercentEventHandler(ProgressPercent);
-                ProgressPercent(100);
                 ObjCHKBlackListsNET.ExecuteAssemblyBookStructure();
+                ProgressPercent(100);
             }
             catch (Exception Ex)
             {

@@ -704,6 +704,7 @@ namespace BlackListsNET.Forms.Eventos
                 // matching row, or up to now when that date is empty.
                 if (!IsSat)
                 {
+                    LoadGeneralSummaryByRfc = false;
                     simpleLabelGridEvento.Text = "Cuando el origen de los datos es DOF o Notificaciones en lugar de SAT, los eventos no se muestran, aunque el resumen de facturas sí se visualiza correctamente";
                     EventosGridLC.Visibility = LayoutVisibility.Never;
                     simpleLabelGridEvento.Visibility = LayoutVisibility.Always;
@@ -739,6 +740,7 @@ namespace BlackListsNET.Forms.Eventos
                 if (dtRows.Length == 0)
                 {
                     EventosGridControl.DataSource = null;
+                    LoadGeneralSummaryByRfc = false;
                     return;
                 }
 
@@ -869,6 +871,7 @@ namespace BlackListsNET.Forms.Eventos
 
                     InvoicesForm invoicesForm = new InvoicesForm() { Origen = origen, RFC = RFC, BusinessName = RS, StartDate = fi2, EndDate = ff2 };
                     invoicesForm.ShowDialog();
+                    invoicesForm.Dispose();
                 }
                 catch { throw new Exception("Error al intentar convertir el rango de fechas"); }
             }
@@ -1104,7 +1107,7 @@ namespace BlackListsNET.Forms.Eventos
                     int event_number = Convert.ToInt32(row["NumEvento"]);
                     // The file name holds the event number, the RFC and the current time, so
                     // repeated exports into the same folder do not overwrite each other.
-                    savePath = Path.Combine(savePath, $"Facturas_Evento{event_number}_{RFC}_{DateTime.Now.ToString("dd-MM-yyyy-hh-mm-ss")}.XLSX");
+                    savePath = Path.Combine(savePath, $"Facturas_Evento{event_number}_{RFC}_{DateTime.Now.ToString("dd-MM-yyyy-HH-mm-ss")}.XLSX");
 
                     DateTime FI = Convert.ToDateTime(row["FECHAINICIALFORMATO"]);
                     // An open event is exported up to today.

@@ -330,10 +330,9 @@ namespace BlackListsNET.Forms.Eventos
                     savePath = folderDlg.SelectedPath;
                     if (!string.IsNullOrEmpty(savePath))
                     {
-                        // A timestamped file name avoids overwriting earlier exports. "hh" is the
-                        // 12-hour clock, so a morning and an evening export at the same clock time
-                        // get the same name.
-                        savePath = Path.Combine(savePath, "Facturas_" + DateTime.Now.ToString("dd-MM-yyyy-hh-mm-ss") + ".XLSX");
+                        // A timestamped file name (24-hour clock) avoids overwriting earlier
+                        // exports.
+                        savePath = Path.Combine(savePath, "Facturas_" + DateTime.Now.ToString("dd-MM-yyyy-HH-mm-ss") + ".XLSX");
                         FacturasGridControl.ExportToXlsx(savePath);
                         // The exported file is opened with its associated application once it has
                         // been written.

@@ -639,12 +639,17 @@ namespace BlackListsNET.Forms
                         }
 
                         // AutoSend is turned off just for this manual send and then set back to
-                        // its earlier value. If SendResult throws, the old value is not restored
-                        // and bEnableEvents stays false.
+                        // its earlier value, also when SendResult throws.
                         bool value = VerificationBAL.AutoSend;
                         VerificationBAL.AutoSend = false;
-                        VerificationBAL.SendResult(idbit, CurrentArticle, DTWithDataGrid, EmailTo, EmailCC, DtDOFEnvio, DtNotEnvio, DtResumenEnvio);
-                        VerificationBAL.AutoSend = value;
+                        try
+                        {
+                            VerificationBAL.SendResult(idbit, CurrentArticle, DTWithDataGrid, EmailTo, EmailCC, DtDOFEnvio, DtNotEnvio, DtResumenEnvio);
+                        }
+                        finally
+                        {
+                            VerificationBAL.AutoSend = value;
+                        }
                     }
                     else
                     {
@@ -654,7 +659,9 @@ namespace BlackListsNET.Forms
             }
             catch (Exception)
             {
-                // The exception is thrown again as it is, so the caller sees the original stack.
+                // The guard is set back, and the exception is thrown again as it is, so the
+                // caller sees the original stack.
+                bEnableEvents = true;
                 throw;
             }
         }

@@ -303,15 +303,12 @@ namespace BlackListsNET.Tests
         }
 
         // Fills the recipients of the mail dialog and accepts it.
-        private static bool Recipients(string to, string cc)
+        private static bool Recipients(string to, string cc) => Open<EmailRecipientsForm>(form =>
         {
-            var form = UiTest.Find<EmailRecipientsForm>();
-            if (form == null || !form.Visible) return false;
             form.textEditEmailPara.Text = to;
             form.textEditEmailCC.Text = cc;
             UiTest.Click(form, "Aceptar");
-            return true;
-        }
+        });
 
         // The only mail of the pickup folder: its text and its .xlsx attachment's sheets (name:rows).
         private (string Text, string[] Sheets) Mail()

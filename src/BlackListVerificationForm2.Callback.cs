@@ -243,10 +243,10 @@ namespace BlackListsNET.Forms
                             }
                         }
                         break;
-                    // The bitácora id is cast from IntValue. bbEnviarMail_ItemClick uses it in
+                    // The bitácora id comes in IntValue. bbEnviarMail_ItemClick uses it in
                     // place of the last bitácora whenever it is above 0.
                     case "IDBITACORA":
-                        IdBitacora = (int)e.IntValue;
+                        IdBitacora = e.IntValue;
                         break;
 
                     // The report viewer is opened as a modal dialog, so this callback does not go

@@ -241,7 +241,7 @@ namespace BlackListsNET.Forms
             // without a choice picks the first member.
             foreach (string s in Enum.GetNames(typeof(CLS_Enums_Info.OriginType)))
             {
-                frm.ComboBoxEdit.Properties.Items.Add(s as object);
+                frm.ComboBoxEdit.Properties.Items.Add(s);
             }
             frm.ComboBoxEdit.SelectedIndex = 0;
 

@@ -330,14 +330,14 @@ namespace BlackListsNET.Classes
                 #region Verificar LN XML
                 // Both history screens open modally, directly, without performForm.
                 case "BLAS":
-                    NotificationHistoryForm VerificationForm = new NotificationHistoryForm();
-                    VerificationForm.ShowDialog();
+                    NotificationHistoryForm NotificationHistory = new NotificationHistoryForm();
+                    NotificationHistory.ShowDialog();
                     break;
                 #endregion
                 #region Verificar LN HuellasXML
                 case "BLAT":
-                    OfficeHistoryForm VerificationForm2 = new OfficeHistoryForm();
-                    VerificationForm2.ShowDialog();
+                    OfficeHistoryForm OfficeHistory = new OfficeHistoryForm();
+                    OfficeHistory.ShowDialog();
                     break;
                 #endregion               
                 #region Reporte Concentrado 2.0
@@ -717,9 +717,6 @@ namespace BlackListsNET.Classes
             if(m_ParameterList != null)
             {
                 xLNP110101 Formulario = new xLNP110101();
-
-                // ObjReportes is created but never used in this method.
-                LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process.CLS_VerificationLNBL ObjReportes = new LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process.CLS_VerificationLNBL("");
 
                 LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.CLS_Enums_Info.ArticleType Article = ArticleType.Art69;
                 LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.CLS_Enums_Info.ConcentratedReport Detalles = ConcentratedReport.Simple;
@@ -1162,8 +1159,6 @@ namespace BlackListsNET.Classes
             if (m_ParameterList != null)
             {
                 xLNP180010 Formulario = new xLNP180010();
-
-                LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process.CLS_VerificationLNBL ObjReportes = new LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.BusinessLayer.Process.CLS_VerificationLNBL("");
 
                 LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.CLS_Enums_Info.ArticleType Article = ArticleType.Art69;
                 LORVAVEX.MINETRA.Satelites.BlackListsNET.Core.EntityObjects.CLS_Enums_Info.InvoicesModule Modulo = InvoicesModule.Cat_Clientes;
